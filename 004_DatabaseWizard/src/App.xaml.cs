@@ -1,0 +1,10 @@
+using System.Windows;
+
+namespace DatabaseWizard {
+
+    /// <summary>
+    /// App
+    /// </summary>
+    public partial class App : Application {
+    }
+}
