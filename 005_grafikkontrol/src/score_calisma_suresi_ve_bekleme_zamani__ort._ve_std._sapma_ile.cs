@@ -243,7 +243,6 @@ namespace grafik_kontrol {
                     break;
             }
             pen.Dispose();
-            g.Dispose();
             base.OnPaint(pe);
         }
 
