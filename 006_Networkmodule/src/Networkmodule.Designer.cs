@@ -59,6 +59,7 @@ namespace Networkmodule
             this.baud_lbl = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
             this.giris_btn = new System.Windows.Forms.Button();
+            this.gonderRS232_btn = new System.Windows.Forms.Button();
             this.panel_sablonlar = new System.Windows.Forms.Panel();
             this.lbl_database_dosyasi = new System.Windows.Forms.Label();
             this.data_dosyasi_sil_btn = new System.Windows.Forms.Button();
@@ -333,11 +334,12 @@ namespace Networkmodule
             this.panel_rs_232.Controls.Add(this.parity_lbl);
             this.panel_rs_232.Controls.Add(this.baud_lbl);
             this.panel_rs_232.Controls.Add(this.label20);
+            this.panel_rs_232.Controls.Add(this.gonderRS232_btn);
             this.panel_rs_232.Enabled = false;
             this.panel_rs_232.ForeColor = System.Drawing.SystemColors.ButtonFace;
             this.panel_rs_232.Location = new System.Drawing.Point(10, 192);
             this.panel_rs_232.Name = "panel_rs_232";
-            this.panel_rs_232.Size = new System.Drawing.Size(481, 75);
+            this.panel_rs_232.Size = new System.Drawing.Size(481, 112);
             this.panel_rs_232.TabIndex = 55;
             // 
             // com_tipi_list
@@ -476,6 +478,18 @@ namespace Networkmodule
             this.label20.TabIndex = 39;
             this.label20.Text = "Stop Bits";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // gonderRS232_btn
+            // 
+            this.gonderRS232_btn.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
+            this.gonderRS232_btn.ForeColor = System.Drawing.Color.Black;
+            this.gonderRS232_btn.Location = new System.Drawing.Point(6, 70);
+            this.gonderRS232_btn.Name = "gonderRS232_btn";
+            this.gonderRS232_btn.Size = new System.Drawing.Size(470, 34);
+            this.gonderRS232_btn.TabIndex = 62;
+            this.gonderRS232_btn.Text = "GÖNDER";
+            this.gonderRS232_btn.UseVisualStyleBackColor = true;
+            this.gonderRS232_btn.Click += new System.EventHandler(this.gonderRS232_btn_Click);
             // 
             // giris_btn
             // 
@@ -1048,6 +1062,7 @@ namespace Networkmodule
         private System.Windows.Forms.Panel panel_ethernet;
         private System.Windows.Forms.TextBox makine_adi_txt;
         private System.Windows.Forms.Button giris_btn;
+        private System.Windows.Forms.Button gonderRS232_btn;
         private System.Windows.Forms.Label makine_adi_lbl;
         private System.Windows.Forms.Label ipadres_lbl;
         private System.Windows.Forms.ComboBox ethernet_tip_list;

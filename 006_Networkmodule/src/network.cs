@@ -216,7 +216,7 @@ namespace Networkmodule
                     if (makine_adi_txt.Text.Trim().Length > 0)
                     {
                         
-                        if (!ip_adres_kontrol_et(makine_adi_txt))
+                        if (Uri.CheckHostName(makine_adi_txt.Text) == UriHostNameType.Unknown)
                         {
                             MessageBox.Show(uyari_karakterler_uygun_degil);
                         }
@@ -470,7 +470,6 @@ namespace Networkmodule
                         if (sonuc == "OK")
                         {
                             lbl_Result.Text = "Template Data is created succesfully";
-                            sablonlari_listele();
                         }
                         else
                             lbl_Result.Text = "ERROR. Template Data couldn't create ";
