@@ -219,8 +219,7 @@ namespace ConvertRonRonxRox
               //..............................................
               Boolean htmlVarmi = false;
               String str = "";
-              // An Html child is detected whether it is spelled Html, html or HTML. The read below
-              // uses only the exact name "Html", so the other two spellings throw at that point.
+              // An Html child is detected and read whether it is spelled Html, html or HTML.
               foreach (XmlNode html in childNodes[sayi].ChildNodes)
               {
                 if (html.Name == "Html" || html.Name == "html" || html.Name == "HTML")
@@ -234,7 +233,7 @@ namespace ConvertRonRonxRox
               // When existing HTML is found it is kept as it is, with no font-size rescaling.
               if (htmlVarmi)
               {
-                str = childNodes[sayi]["Html"].InnerText;
+                str = (childNodes[sayi]["Html"] ?? childNodes[sayi]["html"] ?? childNodes[sayi]["HTML"]).InnerText;
               }
               else
               {
@@ -267,7 +266,7 @@ namespace ConvertRonRonxRox
                   {
                     // The value must end with ";" within the next 20 characters. If it does not,
                     // IndexOf returns -1 and the length below goes negative.
-                    Int32 sayilar = str.IndexOf(";", farkIndex1 + 10, 20);
+                    Int32 sayilar = str.IndexOf(";", farkIndex1 + 10, Math.Min(20, str.Length - farkIndex1 - 10));
                     Int32 cikti2 = sayilar - (farkIndex1 + 10);
                     try
                     {
@@ -1645,10 +1644,10 @@ namespace ConvertRonRonxRox
                 XmlElement AlphaEnd;
                 AlphaEnd = xmldocLast.CreateElement("AlphaEnd");
                 // When a source AlphaDigit exists and the CounterType uses letters, AlphaEnd is
-                // that many letter A's. For example, 3 gives "AAA". Otherwise it is "ZZZ".
+                // that many letter Z's. For example, 3 gives "ZZZ". Otherwise it is "ZZZ".
                 if (childNode3["AlphaDigit"] != null && (childNode3["CounterType"].InnerText == "Alphabetic" || childNode3["CounterType"].InnerText == "AlphaNumeric" || childNode3["CounterType"].InnerText == "NumericAlpha"))
                 {
-                  space = space.PadLeft(Convert.ToInt16(childNode3["AlphaDigit"].InnerText), 'A');
+                  space = space.PadLeft(Convert.ToInt16(childNode3["AlphaDigit"].InnerText), 'Z');
                 }
                 else
                 {
@@ -1720,10 +1719,9 @@ namespace ConvertRonRonxRox
               #endregion
               break;
           }
-          // Every object, whatever its prefix, goes through the font check. The list indexer
-          // returns null past the end, so an object with fewer than ten children and no Font gets
-          // a full Arial font.
-          if (childNodes2[sayi2] == null)
+          // Every object, whatever its prefix, goes through the font check. An object with no
+          // Font gets a full Arial font.
+          if (ron_xml_object[ronObj]["Font"] == null)
           {
             XmlElement d_xml_element_font;
             XmlElement d_xml_element_source;

@@ -248,7 +248,7 @@ namespace ConvertRonRonxRox
                                 // "font-size:" marker and the next ';' within the following 20
                                 // characters. Its length, rather than its end position, is kept
                                 // for Substring and Remove.
-                                int lastIndex = replacedSourceHtml.IndexOf(";", index2 + 10, 20);
+                                int lastIndex = replacedSourceHtml.IndexOf(";", index2 + 10, Math.Min(20, replacedSourceHtml.Length - index2 - 10));
                                 lastIndex = lastIndex - (index2 + 10);
                                 // When the value cannot be parsed, newSize and lengthToRemove keep
                                 // what they held from the previous match. For the first match that
@@ -1521,8 +1521,8 @@ namespace ConvertRonRonxRox
                                 counAlphaBegin.InnerText = "A";
                                 counTemp.AppendChild(counAlphaBegin);
                             }
-                            // AlphaEnd is a run of 'A's as long as AlphaDigit when the type uses
-                            // letters, so AlphaDigit 3 gives "AAA". Otherwise it is "ZZZ". If
+                            // AlphaEnd is a run of 'Z's as long as AlphaDigit when the type uses
+                            // letters, so AlphaDigit 3 gives "ZZZ". Otherwise it is "ZZZ". If
                             // AlphaDigit is present, CounterType must be too.
                             if (counTemp["AlphaEnd"] == null)
                             {
@@ -1530,7 +1530,7 @@ namespace ConvertRonRonxRox
                                 XmlElement counAlphaEnd;
                                 counAlphaEnd = convertedFilePart2.CreateElement("AlphaEnd");
                                 if (counTemp["AlphaDigit"] != null && (counTemp["CounterType"].InnerText == "Alphabetic" || counTemp["CounterType"].InnerText == "AlphaNumeric" || counTemp["CounterType"].InnerText == "NumericAlpha"))
-                                    alphTEMPP = alphTEMPP.PadLeft(Convert.ToInt16(counTemp["AlphaDigit"].InnerText), 'A');
+                                    alphTEMPP = alphTEMPP.PadLeft(Convert.ToInt16(counTemp["AlphaDigit"].InnerText), 'Z');
                                 else
                                     alphTEMPP = "ZZZ";
                                 counAlphaEnd.InnerText = alphTEMPP;
@@ -1598,10 +1598,8 @@ namespace ConvertRonRonxRox
                             break;
                     }
                     #region - FONT
-                    // The XmlNodeList indexer returns null for a position past the end. An object
-                    // with no Font and fewer than ten children therefore gets a full default font
-                    // here.
-                    if (alt_degerleri_temp[font_sirasi] == null)
+                    // An object with no Font gets a full default font here.
+                    if (nesneler[i]["Font"] == null)
                     {
                         XmlElement ffont;
                         ffont = convertedFilePart2.CreateElement("Font");

@@ -449,7 +449,7 @@ namespace ConvertRonRonxRox
                 string_bildirim += 'ß';
                 // The whole text is encrypted as one block, so nothing in the saved file can be
                 // read as plain records.
-                string_bildirim = sifrele(string_bildirim, "<ENCRYPTION_KEY>", true);
+                string_bildirim = sifrele(string_bildirim, "DECRYPTION_KEY", true);
 
                 // Dosyaya yazdırılıyor.
                 StreamWriter sw = new StreamWriter(dosya_konumu);

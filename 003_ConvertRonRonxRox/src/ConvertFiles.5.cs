@@ -487,7 +487,7 @@ namespace ConvertRonRonxRox
                 tum_komutlar = tum_komutlar + "ß";
                 // The whole command text, header included, is encrypted as one string before it is
                 // written.
-                tum_komutlar = sifrele(tum_komutlar, "ENCRYPTION_KEY_PLACEHOLDER", true);
+                tum_komutlar = sifrele(tum_komutlar, "DECRYPTION_KEY", true);
                 // StreamWriter overwrites an existing file at this path. In batch mode the
                 // "Converted" folder must already exist for this call to succeed.
                 StreamWriter w = new StreamWriter(sonuc_dosyaismi);

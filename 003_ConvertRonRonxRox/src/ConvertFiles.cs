@@ -8,6 +8,53 @@ namespace ConvertRonRonxRox
 
     public partial class ConvertFiles : Form
     {
+        // The width suffix (_32, _53, _107, _128) of the last converted file's name.
+        private string sablon_genisligi = "";
+
+        /// <summary>
+        /// Started as "ConvertRonRonxRox MODE PATH". MODE is the suffix of one dosya_donustur_
+        /// method: RON_ROX, RONX_ROX, RAN_ROX, ROX_RONX, ROX_RAN, ROX_RONv4_5 or ROX_RONv6. A file
+        /// is converted beside itself. A folder converts each of its files with the mode's source
+        /// extension into its Converted subfolder. The timer then closes the form.
+        /// </summary>
+        public ConvertFiles(string[] args)
+        {
+            InitializeComponent();
+            Action<string, bool> donustur = null;
+            switch (args.Length > 1 ? args[0] : "")
+            {
+                case "RON_ROX": donustur = dosya_donustur_RON_ROX; break;
+                case "RONX_ROX": donustur = dosya_donustur_RONX_ROX; break;
+                case "RAN_ROX": donustur = dosya_donustur_RAN_ROX; break;
+                case "ROX_RONX": donustur = dosya_donustur_ROX_RONX; break;
+                case "ROX_RAN": donustur = dosya_donustur_ROX_RAN; break;
+                case "ROX_RONv4_5": donustur = dosya_donustur_ROX_RONv4_5; break;
+                case "ROX_RONv6": donustur = dosya_donustur_ROX_RONv6; break;
+            }
+            if (donustur != null)
+            {
+                // Paths keep the backslash convention of the methods, which split on '\\'.
+                string yol = System.IO.Path.GetFullPath(args[1]);
+                if (System.IO.Directory.Exists(yol))
+                {
+                    string uzanti = "." + args[0].Split(new char[] { '_' })[0].ToLowerInvariant();
+                    System.IO.Directory.CreateDirectory(yol + @"\Converted");
+                    foreach (string dosya in System.IO.Directory.GetFiles(yol))
+                    {
+                        if (System.IO.Path.GetExtension(dosya).ToLowerInvariant() == uzanti)
+                        {
+                            donustur(yol + @"\" + System.IO.Path.GetFileName(dosya), true);
+                        }
+                    }
+                }
+                else
+                {
+                    donustur(System.IO.Path.GetDirectoryName(yol) + @"\" + System.IO.Path.GetFileName(yol), false);
+                }
+            }
+            timer1.Enabled = true;
+        }
+
         /// <summary>
         /// Converts one encrypted legacy template into the XML template format. When
         /// tum_dosyalar_donusecekmi is true, the result goes into a "Converted" subfolder beside
@@ -785,7 +832,7 @@ namespace ConvertRonRonxRox
                                         {
                                             break;
                                         }
-                                        int num9 = str8.IndexOf(";", num6 + 10, 20) - (num6 + 10);
+                                        int num9 = str8.IndexOf(";", num6 + 10, Math.Min(20, str8.Length - num6 - 10)) - (num6 + 10);
                                         // If the value cannot be parsed, the exception is
                                         // swallowed. The previous width and value are then reused,
                                         // starting at width 1 and value 0, so the replacement
@@ -1213,10 +1260,8 @@ namespace ConvertRonRonxRox
                                     XmlElement element179 = document2.CreateElement("BarRatio");
                                     element179.InnerText = strArray6[9];
                                     element169.AppendChild(element179);
-                                    // BarWidth reuses field 8, the same value written as
-                                    // BarHeight.
                                     XmlElement element180 = document2.CreateElement("BarWidth");
-                                    element180.InnerText = strArray6[8];
+                                    element180.InnerText = strArray6[7];
                                     element169.AppendChild(element180);
                                     XmlElement element181 = document2.CreateElement("BorderWidth");
                                     element181.InnerText = "0";
