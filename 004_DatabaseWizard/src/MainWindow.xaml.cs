@@ -1,4 +1,5 @@
 using DatabaseWizard.LocalizationFiles;
+using Localization = DatabaseWizard.LocalizationFiles.Localization;
 using DatabaseWizard.User_Controls;
 using DatabaseWizard.User_Controls.Database;
 using System;

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Data;
 using DatabaseWizard.LocalizationFiles;
+using Localization = DatabaseWizard.LocalizationFiles.Localization;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DatabaseWizard.User_Controls.Database
+{
+    public partial class OracleScreen : UserControl
+    {
+        MainWindow gthis;
+
+        public OracleScreen()
+        {
+            InitializeComponent();
+            this.gthis = C.gthis();
+        }
+
+        private void btnBack_Click(object sender, RoutedEventArgs e)
+        {
+            gthis.oracleScreen.Visibility = Visibility.Collapsed;
+            gthis.firstScreen.Visibility = Visibility.Visible;
+        }
+
+        private void btnNext_Click(object sender, RoutedEventArgs e)
+        {
+            gthis.oracleScreen.Visibility = Visibility.Collapsed;
+            gthis.chooseFields.Visibility = Visibility.Visible;
+        }
+
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            gthis.Close();
+        }
+    }
+}
