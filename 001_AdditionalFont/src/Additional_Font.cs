@@ -183,8 +183,8 @@ namespace Additional_Font
 
                     File.SetAttributes(yol + sample, FileAttributes.Normal);
                     // Checks again so a second entry with the same name is never added.
-                    int check2 = sayasis_fonts_list.Items.IndexOf(sistem_font_list.SelectedItem.ToString());
-                    if (check2 < 0) sayasis_fonts_list.Items.Add(sistem_font_list.SelectedItem.ToString());
+                    int check2 = sayasis_fonts_list.Items.IndexOf(name);
+                    if (check2 < 0) sayasis_fonts_list.Items.Add(name);
                     sayasis_fonts_list.Refresh();
                 }
             }
@@ -299,10 +299,10 @@ namespace Additional_Font
             }
             foreach (var valueName in fontRegistryKey.GetValueNames())
             {
-                // The first value name that equals "<family> (TrueType)" or merely contains the
-                // family name wins. For "Arial", a value such as "Arial Bold (TrueType)" can
-                // match, depending on enumeration order.
-                if ((valueName == keyName) || (valueName.Contains(keyName2)))
+                // The first value name that equals "<family> (TrueType)" or names the family
+                // whole before " (" or beside " & " (a font collection) wins, so "Arial" does
+                // not take "Arial Bold (TrueType)".
+                if ((valueName == keyName) || (Array.IndexOf(valueName.Split(new[] { " (", " & " }, StringSplitOptions.None), keyName2) >= 0))
                 {
                     return fontRegistryKey.GetValue(valueName).ToString();
                 }
