@@ -1184,7 +1184,7 @@ namespace ConvertRonRonxRox
                                 element166.InnerText = "0";
                                 element10.AppendChild(element166);
                                 // 2D barcodes come in two layouts. Records with more than 10
-                                // fields keep settings as separate fields: 5=type, 6=value, 8 and
+                                // fields keep settings as separate fields: 5=type, 6=value, 7 to
                                 // 9=bar, 10–12=module sizes, 13=rotation, 14–16=font. Shorter
                                 // records pack the settings into field 5, separated by '~'.
                                 if (strArray6.Length > 10)
