@@ -70,12 +70,8 @@ namespace DatabaseWizard.User_Controls
                 // C.selectedFieldsDataTable. Filters, sort lists and the query start empty again,
                 // so earlier choices do not carry over.
                 stckFilter.Children.Clear();
-                dizi.Clear();
                 lstFields.Items.Clear();
                 lstSelectedColumns.Items.Clear();
-                btnDeleteSorting.IsEnabled = false;
-                btnMoveUp.IsEnabled = false;
-                btnMoveDown.IsEnabled = false;
                 query = "";
                 dt = C.selectedFieldsDataTable;
                 fillDataGrid(dt);
@@ -324,11 +320,11 @@ namespace DatabaseWizard.User_Controls
             {
                 if (cbExp.SelectedItem.ToString() == "IS NOT NULL")
                 {
-                    query = "[" + cbClmns.SelectedItem.ToString() + "] " + cbExp.SelectedItem.ToString();
+                    query = cbClmns.SelectedItem.ToString() + " " + cbExp.SelectedItem.ToString();
                 }
                 else if (cbExp.SelectedItem.ToString() == "IS NULL")
                 {
-                    query = "[" + cbClmns.SelectedItem.ToString() + "] " + cbExp.SelectedItem.ToString();
+                    query = cbClmns.SelectedItem.ToString() + " " + cbExp.SelectedItem.ToString();
                 }
                 s.Tag = query;
                 query = "";
