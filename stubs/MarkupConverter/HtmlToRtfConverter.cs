@@ -72,7 +72,7 @@ namespace MarkupConverter
                 }
                 if (Array.IndexOf(bloklar, etiket) >= 0 && paragrafta)
                 {
-                    govde.Append("\\par\r\n");
+                    govde.Append("\\par ");
                     paragrafta = false;
                 }
                 if (kapanis)
@@ -84,14 +84,14 @@ namespace MarkupConverter
                     yigin.Push(Uygula(yigin.Peek().Kopya(etiket), etiket, m.Groups[3].Value));
             }
             if (paragrafta)
-                govde.Append("\\par\r\n");
+                govde.Append("\\par ");
             if (fontlar.Count == 0)
                 fontlar.Add("Arial");
 
             StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl");
             for (int i = 0; i < fontlar.Count; i++)
                 rtf.Append("{\\f" + i + " " + Kacir(fontlar[i]) + ";}");
-            rtf.Append("}\r\n").Append(govde).Append("}");
+            rtf.Append("}").Append(govde).Append("}");
             return rtf.ToString();
         }
 
