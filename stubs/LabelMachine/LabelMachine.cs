@@ -80,6 +80,7 @@ namespace LabelMachine
             }
             catch (Exception) { }
             client.Close();
+            Log("closed");
         }
 
         /// <summary>
