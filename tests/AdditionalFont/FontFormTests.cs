@@ -96,6 +96,29 @@ namespace Tests.AdditionalFont
         }
 
         [Fact]
+        public void Copy_falls_back_to_a_chosen_file_and_lists_it_under_its_own_family()
+        {
+            Registry.LocalMachine.CreateSubKey(FontKey).SetValue("DejaVu Sans (TrueType)", "Yok.ttf");
+            Open();
+            Select("sistem_font_list", "DejaVu Sans");
+            // In the file dialog that opens, the path of another family's file is typed in and opened.
+            var timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                Form dialog = Application.OpenForms.Cast<Form>().Last();
+                if (dialog == form) return;
+                dialog.ActiveControl.Text = Dejavu + "DejaVuSerif.ttf";
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            Find<Button>("sayasise_font_kopyala_btn").PerformClick();
+
+            Assert.True(File.Exists(Path.Combine(fonts, "DejaVu Serif.ttf")));
+            Assert.Equal(new object[] { "DejaVu Serif" }, Find<ListBox>("sayasis_fonts_list").Items.Cast<object>());
+        }
+
+        [Fact]
         public void Copy_without_the_font_registry_key_fails()
         {
             Registry.LocalMachine.DeleteSubKeyTree(FontKey);
