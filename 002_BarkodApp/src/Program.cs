@@ -263,13 +263,12 @@ namespace BarkodApp
                             attr13.Value = FontSize;
                             node.Attributes.Append(attr13);
                             XmlAttribute attr14 = xmlDoc.CreateAttribute("PositionX");
-                            // Positions are written with the current culture set from Language.
-                            // This may produce a comma, while the read side always parses with
-                            // en-US.
-                            attr14.Value = positionX.ToString();
+                            // Positions are written with en-US, the culture the read side parses
+                            // them with.
+                            attr14.Value = positionX.ToString(ci2);
                             node.Attributes.Append(attr14);
                             XmlAttribute attr15 = xmlDoc.CreateAttribute("PositionY");
-                            attr15.Value = positionY.ToString();
+                            attr15.Value = positionY.ToString(ci2);
                             node.Attributes.Append(attr15);
                             XmlAttribute attr16 = xmlDoc.CreateAttribute("Height");
                             // Height and width come back from the dialog scaled, and the saved
@@ -528,10 +527,10 @@ namespace BarkodApp
                             attr13.Value = FontSize.ToString();
                             node.Attributes.Append(attr13);
                             XmlAttribute attr14 = xmlDoc.CreateAttribute("PositionX");
-                            attr14.Value = positionX.ToString();
+                            attr14.Value = positionX.ToString(ci2);
                             node.Attributes.Append(attr14);
                             XmlAttribute attr15 = xmlDoc.CreateAttribute("PositionY");
-                            attr15.Value = positionY.ToString();
+                            attr15.Value = positionY.ToString(ci2);
                             node.Attributes.Append(attr15);
                             XmlAttribute attr16 = xmlDoc.CreateAttribute("Height");
                             attr16.Value = (Height / 3).ToString();
@@ -713,10 +712,10 @@ namespace BarkodApp
                             attr11.Value = Barkod_deger;
                             node.Attributes.Append(attr11);
                             XmlAttribute attr14 = xmlDoc.CreateAttribute("PositionX");
-                            attr14.Value = positionX.ToString();
+                            attr14.Value = positionX.ToString(ci2);
                             node.Attributes.Append(attr14);
                             XmlAttribute attr15 = xmlDoc.CreateAttribute("PositionY");
-                            attr15.Value = positionY.ToString();
+                            attr15.Value = positionY.ToString(ci2);
                             node.Attributes.Append(attr15);
                             XmlAttribute attr16 = xmlDoc.CreateAttribute("Height");
                             attr16.Value = (Yuksekligi / 3).ToString();
@@ -929,10 +928,10 @@ namespace BarkodApp
                             node.Attributes.Append(attr9);
 
                             XmlAttribute attr14 = xmlDoc.CreateAttribute("PositionX");
-                            attr14.Value = positionX.ToString();
+                            attr14.Value = positionX.ToString(ci2);
                             node.Attributes.Append(attr14);
                             XmlAttribute attr15 = xmlDoc.CreateAttribute("PositionY");
-                            attr15.Value = positionY.ToString();
+                            attr15.Value = positionY.ToString(ci2);
                             node.Attributes.Append(attr15);
                             XmlAttribute attr16 = xmlDoc.CreateAttribute("Height");
                             attr16.Value = (Height / 3).ToString();

@@ -336,7 +336,7 @@ namespace BarkodApp
                     return null;
                 }
             }
-            else if (cmbBarcodeName.SelectedItem.ToString().Contains("GS1-128"))
+            else if (cmbBarcodeName.SelectedItem.ToString().Contains("GS1-128") || cmbBarcodeName.SelectedItem.ToString() == "UCC/EAN-128")
             {
                 try
                 {

@@ -32,7 +32,7 @@ namespace BarkodApp
             get { return barkod_font; }
         }
 
-        public int ImageHeight
+        public int Yuksekligi
         {
             get
             {

@@ -12,7 +12,7 @@ namespace BarkodApp
         /// <summary>
         /// Barkodun yüksekliği
         /// </summary>
-        public int BarcodeHeight        
+        public int Yuksekligi        
         {
             get
             {
