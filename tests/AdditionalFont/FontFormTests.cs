@@ -70,7 +70,8 @@ namespace Tests.AdditionalFont
             Open();
             Assert.Equal(new object[] { "Etiket" }, Find<ListBox>("sayasis_fonts_list").Items.Cast<object>());
             Assert.Contains("DejaVu Sans", Find<ListBox>("sistem_font_list").Items.Cast<string>());
-            Assert.Contains("/", Find<ListBox>("usb_list").Items.Cast<string>());
+            var drives = DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Fixed || d.DriveType == DriveType.Removable);
+            Assert.Equal(drives.Select(d => d.Name), Find<ListBox>("usb_list").Items.Cast<string>());
         }
 
         [Fact]
