@@ -28,6 +28,7 @@ namespace Tests.Networkmodule
         readonly string dir = Path.Combine(Path.GetTempPath(), "Networkmodule." + Guid.NewGuid().ToString("N"));
         readonly Machine machine = new Machine();
         readonly List<string> log = new List<string>();
+        readonly string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         readonly int port;
         NetworkForm form;
 
@@ -42,8 +43,10 @@ namespace Tests.Networkmodule
 
         public void Dispose()
         {
+            form?.Close();
             form?.Dispose();
             machine.Stop();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
             Directory.Delete(dir, true);
         }
 
