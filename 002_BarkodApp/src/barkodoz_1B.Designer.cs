@@ -248,7 +248,7 @@ namespace BarkodApp
 			this.yazi_tip_list.Name = "yazi_tip_list";
 			this.yazi_tip_list.Size = new System.Drawing.Size(290, 21);
 			this.yazi_tip_list.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.yazi_tip_list.Items.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Drawing.FontFamily.Families, f => (object)f.Name)));
+			this.yazi_tip_list.Items.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.OrderBy(System.Drawing.FontFamily.Families, f => f.Name != System.Drawing.FontFamily.GenericSansSerif.Name), f => (object)f.Name)));
 			this.tab_genel.Controls.Add(this.yazi_tip_list);
 			// 
 			// yazi_boyutu_lbl
@@ -826,34 +826,34 @@ namespace BarkodApp
 			// 
 			// rdbPrinted
 			// 
-			this.rdbPrinted.Location = new System.Drawing.Point(8, 20);
+			this.rdbPrinted.Location = new System.Drawing.Point(4, 20);
 			this.rdbPrinted.Name = "rdbPrinted";
-			this.rdbPrinted.Size = new System.Drawing.Size(64, 20);
+			this.rdbPrinted.Size = new System.Drawing.Size(66, 20);
 			this.rdbPrinted.Text = "Printed";
 			this.rdbPrinted.Checked = true;
 			this.grpFeatures.Controls.Add(this.rdbPrinted);
 			// 
 			// rdbNonPrinted
 			// 
-			this.rdbNonPrinted.Location = new System.Drawing.Point(72, 20);
+			this.rdbNonPrinted.Location = new System.Drawing.Point(70, 20);
 			this.rdbNonPrinted.Name = "rdbNonPrinted";
-			this.rdbNonPrinted.Size = new System.Drawing.Size(64, 20);
+			this.rdbNonPrinted.Size = new System.Drawing.Size(84, 20);
 			this.rdbNonPrinted.Text = "Not printed";
 			this.grpFeatures.Controls.Add(this.rdbNonPrinted);
 			// 
 			// chkInvert
 			// 
-			this.chkInvert.Location = new System.Drawing.Point(140, 20);
+			this.chkInvert.Location = new System.Drawing.Point(154, 20);
 			this.chkInvert.Name = "chkInvert";
-			this.chkInvert.Size = new System.Drawing.Size(64, 20);
+			this.chkInvert.Size = new System.Drawing.Size(58, 20);
 			this.chkInvert.Text = "Invert";
 			this.grpFeatures.Controls.Add(this.chkInvert);
 			// 
 			// chkMirror
 			// 
-			this.chkMirror.Location = new System.Drawing.Point(206, 20);
+			this.chkMirror.Location = new System.Drawing.Point(212, 20);
 			this.chkMirror.Name = "chkMirror";
-			this.chkMirror.Size = new System.Drawing.Size(64, 20);
+			this.chkMirror.Size = new System.Drawing.Size(60, 20);
 			this.chkMirror.Text = "Mirror";
 			this.grpFeatures.Controls.Add(this.chkMirror);
 			// 

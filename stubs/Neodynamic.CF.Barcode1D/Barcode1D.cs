@@ -92,7 +92,7 @@ namespace Neodynamic.CF.Barcode1D
 			return s;
 		}
 
-		static string Mod10(string digits) { return OneDimensionalCodeWriter.CalculateChecksumDigitModulo10(digits); }
+		static string Mod10(string digits) { return Weighted(digits, digits.Length % 2 == 0 ? 1 : 3, digits.Length % 2 == 0 ? 3 : 1); }
 
 		static string Weighted(string digits, int odd, int even)
 		{
