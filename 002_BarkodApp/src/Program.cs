@@ -1226,7 +1226,7 @@ namespace BarkodApp
                         int wide = 0;
                         // These symbol types grow in width and height together, so they skip the
                         // separate width and height searches and use the square search below.
-                        if (splitArray[0] != "DataMatrix" && splitArray[0] != "QRCode" && splitArray[0] != "Semacode" && splitArray[0] != "AztecCode" && splitArray[0] != "GS1-Datamatrix" && splitArray[0] != "GS1-QRCode")
+                        if (splitArray[0] != "DataMatrix" && splitArray[0] != "QRCode" && splitArray[0] != "Semacode" && splitArray[0] != "AztecCode" && splitArray[0] != "GS1-Datamatrix" && splitArray[0] != "GS2-Datamatrix" && splitArray[0] != "GS1-QRCode")
                         {
                             while (true)
                             {

@@ -1376,7 +1376,7 @@ namespace BarkodApp
                 Bitmap image = datamatrix.BMPPicture;
                 return image;  // Datamatrix dondururyor her defasında..                
             }
-            else if (barkod.IsCodeValid || barkod2.ValueIsValid(barkod_degeri_txt.Text))
+            else if (barkod.IsCodeValid || barkod2.ValueIsValid(barkod_degeri))
             {
                 if (barkod_tipi == "GS2-Datamatrix" || barkod_tipi == "QRCode")
                 {
