@@ -6,8 +6,9 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
-// The GS1 helper is named taldevio_gs1 in barkodoz_1B.2.cs and sayasis_gs1 in barkodoz_2B.3.cs;
-// nothing is taken from either name, the 1D dialog reaches the class as gs1.DatabarExpanded.
+// The GS1 helper's namespace is spelled taldevio_gs1 in barkodoz_1B.2.cs and sayasis_gs1 in
+// barkodoz_2B.3.cs; those usings take nothing from it, and the 1D dialog names the class
+// gs1.DatabarExpanded from namespace BarkodApp.
 namespace taldevio_gs1 { }
 namespace sayasis_gs1 { }
 
@@ -22,7 +23,7 @@ namespace BarkodApp.gs1
     {
         // Character groups, four numbers each: first value, the subset size that divides the
         // rest (even for outside, Limited and Expanded characters, odd for inside ones), the odd
-        // elements' module count and their widest element (the even widest is 9 less that).
+        // elements' module count and their widest element (9 less it is the even elements' widest).
         static readonly int[] outside = { 0, 1, 12, 8, 161, 10, 10, 6, 961, 34, 8, 4, 2015, 70, 6, 3, 2715, 126, 4, 1 };
         static readonly int[] inside = { 0, 4, 5, 2, 336, 20, 7, 4, 1036, 48, 9, 6, 1516, 81, 11, 8 };
         static readonly int[] limited = { 0, 28, 17, 6, 183064, 728, 13, 5, 820064, 6454, 9, 3, 1000776, 203, 15, 5,
@@ -104,7 +105,7 @@ namespace BarkodApp.gs1
         }
 
         /// <summary>The GS1 modulo 10 check digit of a digit string.</summary>
-        public static int CheckDigit(string digits)
+        static int CheckDigit(string digits)
         {
             int sum = 0;
             for (int i = 0; i < digits.Length; i++)
