@@ -569,6 +569,11 @@ namespace BarkodApp
 			this.txtPositionY.TextChanged += new System.EventHandler(this.txtPositionY_TextChanged);
 			this.dondur_list.SelectedIndexChanged += new System.EventHandler(this.dondur_list_SelectedIndexChanged_1);
 			this.numerik_sayac_gbox.VisibleChanged += new System.EventHandler(this.numerik_sayac_gbox_VisibleChanged);
+			this.Load += new System.EventHandler(this.barkodoz_2B_Load);
+			this.iptal_btn.Click += new System.EventHandler(this.iptal_btn_Click);
+			this.cmbBarcodeType.SelectedIndexChanged += new System.EventHandler(this.cbx_barkod_tipi_SelectedIndexChanged);
+			this.cmbBarcodeProperties.SelectedIndexChanged += new System.EventHandler(this.cmbBarcodeProperties_SelectedIndexChanged);
+			this.uygula_btn.Click += new System.EventHandler(this.uygula_btn_Click);
 			// 
 			// barkodoz_2B
 			// 

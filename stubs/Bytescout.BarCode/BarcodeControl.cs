@@ -106,7 +106,7 @@ namespace Bytescout.BarCode
 					string data = value;
 					if (Symbology == SymbologyType.GS1DataMatrix)
 					{
-						data = Gs1(value);
+						data = Gs1(value).Replace('\u00f1', '\u001d');
 						hints[EncodeHintType.GS1_FORMAT] = true;
 					}
 					hints[EncodeHintType.DATA_MATRIX_SHAPE] = SymbolShapeHint.FORCE_NONE;
