@@ -646,6 +646,7 @@ namespace BarkodApp
 			this.segmentcount_lbl.Location = new System.Drawing.Point(8, 282);
 			this.segmentcount_lbl.Name = "segmentcount_lbl";
 			this.segmentcount_lbl.Size = new System.Drawing.Size(135, 20);
+			this.segmentcount_lbl.Text = "34-Segment Count";
 			this.groupBox1.Controls.Add(this.segmentcount_lbl);
 			// 
 			// label1

@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using System.Xml;
+using BarkodApp;
+using Xunit;
+using ZXing;
+
+namespace Tests.BarkodApp
+{
+	// Each test writes a Parameters.xml into a fresh folder and runs BarkodApp's Program.Main on it, as the
+	// start command does. The dialogs are driven from a timer that ticks inside their modal loops: it hands
+	// each newly opened form (the dialog, the merge-field form, a message box) to the test.
+	public class BarcodeJobTests : IDisposable
+	{
+		const string Defaults = "True~0.7~2~0.02~None~0.02~0~0.01~A~A~Auto~BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
+		const string NewDialog = "<Parameter Type=\"1\" Read=\"false\" Language=\"{0}\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"1.5\" PositionY=\"4\" FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1 Barcode2\"/>"
+			+ "<Item ID=\"ProductCode\" Text=\"869123456789\"/><Item ID=\"Lot\" Text=\"A{{[GS]}}17\"/>";
+
+		readonly string dir = Path.Combine(Path.GetTempPath(), "BarkodApp." + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+		readonly List<string> messages = new List<string>();
+		readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+		public BarcodeJobTests()
+		{
+			Directory.CreateDirectory(dir);
+		}
+
+		public void Dispose()
+		{
+			// Program sets the thread's cultures from Language.
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+			Directory.Delete(dir, true);
+		}
+
+		string File_ { get { return dir + "Parameters.xml"; } }
+
+		static T C<T>(Form form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		// Runs Program.Main on the folder. drive gets the barcode dialog; message boxes are recorded and closed.
+		void Run(string parameters, Action<Form> drive = null, Action<MergeFieldForm> merge = null)
+		{
+			File.WriteAllText(File_, "<Parameters>" + parameters + "</Parameters>");
+			var seen = new HashSet<Form>();
+			Exception error = null;
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (!f.Visible || !seen.Add(f)) continue;
+					// Driven after the tick returns, so that the timer still ticks in a dialog the driver opens.
+					if (f is MergeFieldForm || f is barkodoz_1B)
+						f.BeginInvoke(new Action(() =>
+						{
+							try
+							{
+								if (f is MergeFieldForm) merge((MergeFieldForm)f); else drive(f);
+							}
+							catch (Exception ex)
+							{
+								error = error ?? ex;
+								f.Close();
+							}
+						}));
+					else
+					{
+						messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+							.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+						f.Close();
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				typeof(barkodoz_1B).Assembly.GetType("BarkodApp.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+					.Invoke(null, new object[] { new[] { dir } });
+			}
+			finally
+			{
+				timer.Stop();
+			}
+			if (error != null)
+				throw new Exception("The dialog's driver failed", error);
+		}
+
+		XmlElement Result()
+		{
+			var doc = new XmlDocument();
+			doc.Load(File_);
+			return (XmlElement)doc.DocumentElement.FirstChild;
+		}
+
+		static Bitmap Image_(string base64)
+		{
+			return new Bitmap(new MemoryStream(Convert.FromBase64String(base64)));
+		}
+
+		static string Decode(Bitmap bmp)
+		{
+			var result = new BarcodeReader { Options = { TryHarder = true } }.Decode(bmp);
+			return result == null ? null : result.Text;
+		}
+
+		static void Ok(Form f)
+		{
+			C<Button>(f, "tamam_btn").PerformClick();
+		}
+
+		[Fact]
+		public void NewBarcode_EditedInTheDialog_OkRewritesParametersXml()
+		{
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				Assert.Equal("EAN-13", C<ComboBox>(f, "cmbBarcodeName").SelectedItem);
+				Assert.Equal("8691234567890", Decode(C<Bitmap>(f, "barkodimg")));
+				C<ComboBox>(f, "cmbBarcodeName").SelectedItem = "Code 128";
+				C<TextBox>(f, "barkod_degeri_txt").Text = "ABC-123";
+				C<NumericUpDown>(f, "yazi_boyut_list").Value = 12;
+				C<CheckBox>(f, "chkBold").Checked = true;
+				C<CheckBox>(f, "chkItalic").Checked = true;
+				C<ComboBox>(f, "cmbOrientation").SelectedIndex = 3;
+				C<CheckBox>(f, "chkInvert").Checked = true;
+				C<TabControl>(f, "tab_ozellikler").SelectedIndex = 1;
+				var properties = C<ComboBox>(f, "cmbBarcodeProperties");
+				properties.SelectedItem = properties.Items.Cast<string>().First(p => p.StartsWith("02)"));
+				C<ComboBox>(f, "cbx_ozellik_degerleri_list").Text = "0.9";
+				C<Button>(f, "uygula_btn").PerformClick();
+				Ok(f);
+			});
+			var p = Result();
+			Assert.StartsWith("Code 128~ABC-123~True~0.9~2~0.02~", p.GetAttribute("BarkodText"));
+			Assert.EndsWith("~True~sabit~6", p.GetAttribute("BarkodText"));
+			Assert.Equal(new[] { "True", "True", "12", "sola döndür", "True", "1.5" },
+				new[] { "FontBold", "FontItalic", "FontSize", "Rotate", "IsInvert", "PositionX" }.Select(p.GetAttribute));
+			Bitmap bmp = Image_(p.GetAttribute("Barkod"));
+			Assert.Equal((bmp.Width / 3).ToString(), p.GetAttribute("Width"));
+			Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void NewBarcode_Cancel_LeavesParametersXmlUnchanged()
+		{
+			Run(string.Format(NewDialog, "en-US"), f => C<Button>(f, "iptal_btn").PerformClick());
+			Assert.Equal("Barcode1", Result().GetAttribute("FieldName"));
+			Assert.Equal("", Result().GetAttribute("Barkod"));
+		}
+
+		[Fact]
+		public void NewBarcode_MergeFields_ComposeTheValue()
+		{
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				C<ComboBox>(f, "cmbBarcodeType").SelectedIndex = 1;
+				Assert.False(C<TextBox>(f, "barkod_degeri_txt").Enabled);
+				C<Button>(f, "btnMergeField").PerformClick();
+				Ok(f);
+			}, m =>
+			{
+				var fields = C<ListBox>(m, "lstFields");
+				fields.SelectedItem = "ProductCode";
+				C<Button>(m, "btnAdd").PerformClick();
+				C<Button>(m, "btnOk").PerformClick();
+			});
+			var p = Result();
+			Assert.Equal(new[] { "True", "ProductCode" }, new[] { "IsMergeField", "MergeFieldItems" }.Select(p.GetAttribute));
+			Assert.StartsWith("EAN-13~869123456789~", p.GetAttribute("BarkodText"));
+		}
+
+		[Fact]
+		public void SavedBarcode_ReopensWithItsSettings()
+		{
+			string saved = "Code 39~HELLO-39~True~0.9~2~0.03~None~0.02~0~0.01~A~A~Auto~04)BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
+			Run("<Parameter Type=\"1\" Read=\"true\" Language=\"en-US\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"2.5\" PositionY=\"4\" "
+				+ "FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1\" Barkod=\"\" BarkodText=\"" + saved + "\" FontFamily=\"DejaVu Sans\" FontBold=\"True\" "
+				+ "FontItalic=\"False\" FontSize=\"12\" Height=\"40\" Width=\"100\" Rotate=\"saga döndür\" IsMergeField=\"False\" IsInvert=\"False\" IsMirror=\"True\" "
+				+ "IsHidden=\"True\" IsUserEntered=\"False\" MergeFieldItems=\"\"/>", f =>
+			{
+				Assert.Equal("Code 39", C<ComboBox>(f, "cmbBarcodeName").SelectedItem);
+				Assert.Equal("HELLO-39", C<TextBox>(f, "barkod_degeri_txt").Text);
+				Assert.Equal(1, C<ComboBox>(f, "cmbOrientation").SelectedIndex);
+				Assert.True(C<CheckBox>(f, "chkBold").Checked && C<CheckBox>(f, "chkMirror").Checked && C<RadioButton>(f, "rdbNonPrinted").Checked);
+				Ok(f);
+			});
+			var p = Result();
+			Assert.Equal(saved, p.GetAttribute("BarkodText"));
+			Assert.Equal(new[] { "saga döndür", "True", "True", "2.5" }, new[] { "Rotate", "IsHidden", "IsMirror", "PositionX" }.Select(p.GetAttribute));
+			Assert.Equal("HELLO-39G", Decode(Image_(p.GetAttribute("Barkod"))));
+		}
+
+		[Fact]
+		public void RenderOnly_WritesTheImage()
+		{
+			Run("<Parameter Type=\"3\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"one\" Rotate=\"yok\" FontFamily=\"DejaVu Sans\" FontStyle=\"Regular\" FontSize=\"10\" "
+				+ "BarkodText=\"Code 128~ABC-123~" + Defaults + "\"/>");
+			Assert.Equal("ABC-123", Decode(Image_(Result().GetAttribute("Img"))));
+		}
+
+		[Fact]
+		public void AutoSize_WritesAnImageOfTheAskedSize()
+		{
+			Run("<Parameter Type=\"4\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"one\" Rotate=\"yok\" FontFamily=\"DejaVu Sans\" FontStyle=\"Bold\" FontSize=\"10\" "
+				+ "Width=\"300\" Height=\"120\" BarkodText=\"EAN-13~869123456789~" + Defaults + "\"/>");
+			Bitmap bmp = Image_(Result().GetAttribute("Img"));
+			string[] fields = Result().GetAttribute("BarkodText").Split('~');
+			// Each 0.01 of bar width adds one pixel a module (95 for EAN-13), each 0.1 of height 10 pixels.
+			Assert.InRange(bmp.Width, 300, 300 + 95);
+			Assert.InRange(bmp.Height, 120, 130);
+			Assert.Equal(new[] { "1.1", "0.03", "1.25" }, new[] { fields[3], fields[5], fields[23] });
+			Assert.Equal("8691234567890", Decode(bmp));
+		}
+
+		[Fact]
+		public void LettersForEan13_ShowTheWarning_AndSaveNothing()
+		{
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				C<TextBox>(f, "barkod_degeri_txt").Text = "ABCDEFGHIJKL";
+				Assert.True(C<Label>(f, "hata_lbl").Visible);
+				Ok(f);
+			});
+			Assert.Contains("The barcode value is not valid for this symbology.", messages.First());
+			Assert.Equal("", Result().GetAttribute("Barkod"));
+		}
+
+		[Fact]
+		public void SavedString_RendersWithoutTheDialog_AsTheDialogDrewIt()
+		{
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				C<ComboBox>(f, "cmbBarcodeName").SelectedItem = "Interleaved 2 of 5";
+				C<TextBox>(f, "barkod_degeri_txt").Text = "1234567";
+				Ok(f);
+			});
+			var p = Result();
+			Bitmap dialog = Image_(p.GetAttribute("Barkod"));
+			Image headless = new barkodoz_1B().barkod_resmi_olustur(Program_("convertToAsciiCharacter", p.GetAttribute("BarkodText")),
+				new Font(p.GetAttribute("FontFamily"), float.Parse(p.GetAttribute("FontSize"))), p.GetAttribute("Rotate"));
+			Assert.Equal(dialog.Size, headless.Size);
+			Assert.Equal("12345670", Decode((Bitmap)headless));
+		}
+
+		[Fact]
+		public void UccEan128_IsDrawnAsGs1128()
+		{
+			Image img = new barkodoz_1B().barkod_resmi_olustur("UCC/EAN-128~(01)12345678901231~" + Defaults, new Font("DejaVu Sans", 10), "yok");
+			Assert.Contains("0112345678901231", Decode((Bitmap)img));
+		}
+
+		[Fact]
+		public void CommaCulture_PositionsComeBackUnchanged()
+		{
+			Run(string.Format(NewDialog, "de-DE"), Ok);
+			Assert.Equal(new[] { "1.5", "4" }, new[] { "PositionX", "PositionY" }.Select(Result().GetAttribute));
+		}
+
+		static string Program_(string method, string value)
+		{
+			return (string)typeof(barkodoz_1B).Assembly.GetType("BarkodApp.Program").GetMethod(method).Invoke(null, new object[] { value });
+		}
+
+		[Fact]
+		public void ControlCharacters_TokensAndTheNonPrintablePicker()
+		{
+			string all = new string(Enumerable.Range(0, 32).Select(i => (char)i).ToArray()) + "x";
+			Assert.Equal(all, Program_("convertToAsciiCharacter", Program_("convertFromAsciiCharacter", all)));
+			Assert.Equal("{[GS]}\0\u001b", Program_("convertLimitedFromAsciiCharacter", "\u001d\0\u001b"));
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				var value = C<TextBox>(f, "barkod_degeri_txt");
+				C<ComboBox>(f, "cmbBarcodeName").SelectedItem = "Code 128";
+				value.Text = "A17";
+				value.SelectionStart = 1;
+				C<ComboBox>(f, "cbxNonPrintableCharacter").SelectedItem = "<GS>";
+				C<Button>(f, "btnAddNonPrintable").PerformClick();
+				Assert.Equal("A\u001d17", value.Text);
+				Assert.Equal("A<GS>17", C<Label>(f, "lbl_barkod_verisi").Text);
+				Ok(f);
+			});
+			Assert.StartsWith("Code 128~A{[GS]}17~", Result().GetAttribute("BarkodText"));
+		}
+	}
+}
