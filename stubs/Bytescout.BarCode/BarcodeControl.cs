@@ -72,6 +72,12 @@ namespace Bytescout.BarCode
 		public Margins Margins { get; set; } = new Margins(0, 0, 0, 0);
 		public BarcodeOptions Options { get; } = new BarcodeOptions();
 
+		public BarcodeControl()
+		{
+			BackColor = Color.White;
+			ForeColor = Color.Black;
+		}
+
 		// "(01)123(10)AB" becomes "01123" + FNC1 + "10AB"; a value with no parentheses is taken as it is.
 		static string Gs1(string s)
 		{

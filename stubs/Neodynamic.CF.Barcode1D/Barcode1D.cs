@@ -74,6 +74,12 @@ namespace Neodynamic.CF.Barcode1D
 		public UpcE UpcESystem { get; set; }
 		public Color BarColor { get; set; } = Color.Black;
 
+		public Barcode1D()
+		{
+			BackColor = Color.White;
+			ForeColor = Color.Black;
+		}
+
 		public bool IsCodeValid
 		{
 			get
@@ -238,8 +244,9 @@ namespace Neodynamic.CF.Barcode1D
 				case Symbology1D.UPCE:
 					d = Digits(c, 6, 8);
 					if (d.Length == 6) d = (UpcESystem == UpcE.Upc1 ? "1" : "0") + d;
-					bool[] upce = new UPCEWriter().encode(d);
-					return upce;
+					if (d.Length == 7) d += Mod10(UPCEReader.convertUPCEtoUPCA(d).Substring(0, 11));
+					hr = d;
+					return new UPCEWriter().encode(d);
 				case Symbology1D.Interleaved2of5:
 				case Symbology1D.ITF14:
 				case Symbology1D.DeutschePostIdentcode:
@@ -321,6 +328,39 @@ namespace Neodynamic.CF.Barcode1D
 			return guard;
 		}
 
+		// EAN/UPC digits printed in groups between and beside the guard bars: text, first module, module after the last.
+		List<Tuple<string, int, int>> DigitGroups(string hr, int length)
+		{
+			var groups = new List<Tuple<string, int, int>>();
+			if (!hr.All(char.IsDigit)) return null;
+			if (length == 95 && hr.Length == 13 && Symbology != Symbology1D.UPCA)
+			{
+				groups.Add(Tuple.Create(hr.Substring(0, 1), -8, 0));
+				groups.Add(Tuple.Create(hr.Substring(1, 6), 3, 45));
+				groups.Add(Tuple.Create(hr.Substring(7, 6), 50, 92));
+			}
+			else if (length == 95 && hr.Length == 12)
+			{
+				groups.Add(Tuple.Create(hr.Substring(0, 1), -8, 0));
+				groups.Add(Tuple.Create(hr.Substring(1, 5), 3, 45));
+				groups.Add(Tuple.Create(hr.Substring(6, 5), 50, 92));
+				groups.Add(Tuple.Create(hr.Substring(11, 1), 96, 104));
+			}
+			else if (length == 67 && hr.Length == 8)
+			{
+				groups.Add(Tuple.Create(hr.Substring(0, 4), 3, 31));
+				groups.Add(Tuple.Create(hr.Substring(4, 4), 36, 64));
+			}
+			else if (length == 51 && hr.Length == 8)
+			{
+				groups.Add(Tuple.Create(hr.Substring(0, 1), -8, 0));
+				groups.Add(Tuple.Create(hr.Substring(1, 6), 3, 45));
+				groups.Add(Tuple.Create(hr.Substring(7, 1), 52, 60));
+			}
+			else return null;
+			return groups;
+		}
+
 		public Image GetBarcodeImage()
 		{
 			bool[] bars;
@@ -332,7 +372,9 @@ namespace Neodynamic.CF.Barcode1D
 			if (module < 1 || barH < 1)
 				throw new ArgumentException("BarWidth and BarHeight must be at least 0.01.");
 			bool[] guard = GuardBar ? GuardModules(bars.Length) : new bool[bars.Length];
-			int guardH = guard.Any(g => g) ? Math.Max(barH, Px(GuardBarHeight)) : barH;
+			var groups = DisplayCode && !IsAbove(CodeAlignment) && guard.Any(g => g) ? DigitGroups(hr, bars.Length) : null;
+			// Guard bars reach into the text line only where the digits are printed in groups beside them.
+			int guardH = groups != null ? Math.Max(barH, Px(GuardBarHeight)) : barH;
 
 			bool[] addOn = null;
 			string addOnCode = (EanUpcSupplementCode ?? "").Trim();
@@ -397,7 +439,12 @@ namespace Neodynamic.CF.Barcode1D
 					if (t.Item1 == null) continue;
 					var format = new StringFormat { Alignment = Horizontal(t.Item2) };
 					int y = IsAbove(t.Item2) ? yAbove : yBelow;
-					g.DrawString(t.Item1, font, textBrush, new RectangleF(border + quiet, y, bars.Length * module, line), format);
+					if (t.Item1 == code && groups != null)
+						foreach (var d in groups)
+							g.DrawString(d.Item1, font, textBrush, new RectangleF(border + quiet + d.Item2 * module, y, (d.Item3 - d.Item2) * module, line),
+								new StringFormat { Alignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip });
+					else
+						g.DrawString(t.Item1, font, textBrush, new RectangleF(border + quiet, y, bars.Length * module, line), format);
 					if (IsAbove(t.Item2)) yAbove += line; else yBelow += line;
 				}
 			}
