@@ -218,6 +218,12 @@ namespace Tests.BarkodApp
 			Assert.InRange(bmp.Height, 120, 130);
 			Assert.Equal(new[] { "1.1", "0.03", "1.25" }, new[] { fields[3], fields[5], fields[23] });
 			Assert.Equal("8691234567890", Decode(bmp));
+
+			Run("<Parameter Type=\"4\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"one\" Rotate=\"yok\" FontFamily=\"DejaVu Sans\" FontStyle=\"Regular\" FontSize=\"10\" "
+				+ "Width=\"150\" Height=\"60\" BarkodText=\"EAN-13~869123456789~" + Defaults + "\"/>");
+			bmp = Image_(Result().GetAttribute("Img"));
+			Assert.InRange(bmp.Width, 150 - 95, 150);
+			Assert.InRange(bmp.Height, 50, 60);
 		}
 
 		[Fact]
@@ -231,6 +237,23 @@ namespace Tests.BarkodApp
 			});
 			Assert.Contains("The barcode value is not valid for this symbology.", messages.First());
 			Assert.Equal("", Result().GetAttribute("Barkod"));
+		}
+
+		[Fact]
+		public void BarcodeLargerThanTheDesignArea_ShowsTheWarning()
+		{
+			Run(string.Format(NewDialog, "en-US").Replace("DesignAreaHeight=\"1\"", "DesignAreaHeight=\"0\""), Ok);
+			Assert.Contains("The barcode is larger than the design area.", messages.First());
+		}
+
+		[Fact]
+		public void OtherTemplateTypes_LockTheRoxOnlyOptions()
+		{
+			var ronx = new barkodoz_1B(960, 480, "en-US", new Dictionary<string, string>(), new List<string>(), 0, 0, "", "B1", "", "ronx");
+			var ron = new barkodoz_1B(960, 480, "en-US", new Dictionary<string, string>(), new List<string>(), 0, 0, "", "B1", "", "ron");
+			Assert.False(C<CheckBox>(ronx, "chkInvert").Enabled || C<ComboBox>(ronx, "cmbBarcodeType").Enabled);
+			Assert.Contains("GS1-Databar Limited", C<ComboBox>(ronx, "cmbBarcodeName").Items.Cast<string>());
+			Assert.DoesNotContain(C<ComboBox>(ron, "cmbBarcodeName").Items.Cast<string>(), n => n.StartsWith("GS1-Databar"));
 		}
 
 		[Fact]
