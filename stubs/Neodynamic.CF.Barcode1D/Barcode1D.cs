@@ -180,7 +180,12 @@ namespace Neodynamic.CF.Barcode1D
 					hr = (DisplayStartStopChar ? "*" : "") + (DisplayChecksum ? d : c) + (DisplayStartStopChar ? "*" : "");
 					return new Code39Writer().encode(d);
 				case Symbology1D.Code32:
-					if (Digits(c, 8, 9).Length == 8) c += Weighted(c, 1, 2);
+					if (Digits(c, 8, 9).Length == 8)
+					{
+						int check = 0;
+						for (int i = 0; i < 8; i++) { int v = (c[i] - '0') * (i % 2 + 1); check += v / 10 + v % 10; }
+						c += check % 10;
+					}
 					long n = long.Parse(c);
 					d = "";
 					for (int i = 0; i < 6; i++, n /= 32) d = "0123456789BCDFGHJKLMNPQRSTUVWXYZ"[(int)(n % 32)] + d;
