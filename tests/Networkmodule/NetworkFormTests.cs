@@ -121,7 +121,7 @@ namespace Tests.Networkmodule
             Open();
             Assert.Equal("CONNECT", C<Button>("giris_btn").Text);
             Assert.Equal(3, C<ComboBox>("cb_Change_Value").Items.Count);
-            string config = Path.Combine(dir, "config", "Taldevio", "config.xml");
+            string config = Directory.GetFiles(Path.Combine(dir, "config"), "config.xml", SearchOption.AllDirectories).Single();
             Assert.Contains("<ip_adresi>192.168.1.123</ip_adresi>", File.ReadAllText(config));
             Assert.Equal("192.168.1.123", C<TextBox>("ipadres_txt").Text);
             File.WriteAllText(config, File.ReadAllText(config).Replace("192.168.1.123", "127.0.0.9"));
@@ -172,7 +172,7 @@ namespace Tests.Networkmodule
             Assert.Equal(new[] { "etiket1" }, Items("makine_sablonlari_list"));
             Assert.Equal(new[] { "urunler.csv" }, Items("data_dosyalari_list"));
             Assert.True(C<Panel>("panel_sablonlar").Visible);
-            Assert.Contains("<ip_adresi>127.0.0.1</ip_adresi>", File.ReadAllText(Path.Combine(dir, "config", "Taldevio", "config.xml")));
+            Assert.Contains("<ip_adresi>127.0.0.1</ip_adresi>", File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "config"), "config.xml", SearchOption.AllDirectories).Single()));
         }
 
         [Fact]

@@ -6,8 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
-// The GS1 helper's namespace is spelled taldevio_gs1 in barkodoz_1B.2.cs and sayasis_gs1 in
-// barkodoz_2B.3.cs; those usings take nothing from it, and the 1D dialog names the class
+// barkodoz_1B.2.cs and barkodoz_2B.3.cs each name the GS1 helper's namespace in a using of its
+// own spelling; those usings take nothing from it, and the 1D dialog names the class
 // gs1.DatabarExpanded from namespace BarkodApp.
 namespace taldevio_gs1 { }
 namespace sayasis_gs1 { }
