@@ -13,92 +13,12 @@ using ZXing;
 
 namespace Tests.BarkodApp
 {
-	// Each test writes a Parameters.xml into a fresh folder and runs BarkodApp's Program.Main on it, as the
-	// start command does. The dialogs are driven from a timer that ticks inside their modal loops: it hands
-	// each newly opened form (the dialog, the merge-field form, a message box) to the test.
-	public class BarcodeJobTests : IDisposable
+	// The 1D barcode jobs, run through DialogRun.
+	public class BarcodeJobTests : DialogRun<barkodoz_1B>
 	{
 		const string Defaults = "True~0.7~2~0.02~None~0.02~0~0.01~A~A~Auto~BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
 		const string NewDialog = "<Parameter Type=\"1\" Read=\"false\" Language=\"{0}\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"1.5\" PositionY=\"4\" FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1 Barcode2\"/>"
 			+ "<Item ID=\"ProductCode\" Text=\"869123456789\"/><Item ID=\"Lot\" Text=\"A{{[GS]}}17\"/>";
-
-		readonly string dir = Path.Combine(Path.GetTempPath(), "BarkodApp." + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-		readonly List<string> messages = new List<string>();
-		readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-
-		public BarcodeJobTests()
-		{
-			Directory.CreateDirectory(dir);
-		}
-
-		public void Dispose()
-		{
-			// Program sets the thread's cultures from Language.
-			System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
-			Directory.Delete(dir, true);
-		}
-
-		string File_ { get { return dir + "Parameters.xml"; } }
-
-		static T C<T>(Form form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		// Runs Program.Main on the folder. drive gets the barcode dialog; message boxes are recorded and closed.
-		void Run(string parameters, Action<Form> drive = null, Action<MergeFieldForm> merge = null)
-		{
-			File.WriteAllText(File_, "<Parameters>" + parameters + "</Parameters>");
-			var seen = new HashSet<Form>();
-			Exception error = null;
-			var timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				{
-					if (!f.Visible || !seen.Add(f)) continue;
-					// Driven after the tick returns, so that the timer still ticks in a dialog the driver opens.
-					if (f is MergeFieldForm || f is barkodoz_1B)
-						f.BeginInvoke(new Action(() =>
-						{
-							try
-							{
-								if (f is MergeFieldForm) merge((MergeFieldForm)f); else drive(f);
-							}
-							catch (Exception ex)
-							{
-								error = error ?? ex;
-								f.Close();
-							}
-						}));
-					else
-					{
-						messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-							.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-						f.Close();
-					}
-				}
-			};
-			timer.Start();
-			try
-			{
-				typeof(barkodoz_1B).Assembly.GetType("BarkodApp.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
-					.Invoke(null, new object[] { new[] { dir } });
-			}
-			finally
-			{
-				timer.Stop();
-			}
-			if (error != null)
-				throw new Exception("The dialog's driver failed", error);
-		}
-
-		XmlElement Result()
-		{
-			var doc = new XmlDocument();
-			doc.Load(File_);
-			return (XmlElement)doc.DocumentElement.FirstChild;
-		}
 
 		static Bitmap Image_(string base64)
 		{

@@ -14,93 +14,12 @@ using ZXing.Common;
 
 namespace Tests.BarkodApp
 {
-	// The 2D barcode jobs: Program.Main runs on a Parameters.xml written into a fresh folder, as the start
-	// command does, and a timer ticking inside the modal loops hands each newly opened form to the test.
-	public class Barkod2BTests : IDisposable
+	// The 2D barcode jobs, run through DialogRun.
+	public class Barkod2BTests : DialogRun<barkodoz_2B>
 	{
 		const string Settings = "~0.02~0.1~2~0.03~0.03~0.03~M~False~sabit~Auto~23~Auto~1~0~Mode0~Auto~Auto~0~5~Auto~Level2~0~Auto~Auto";
 		const string NewDialog = "<Parameter Type=\"2\" Read=\"false\" Language=\"en-US\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\""
 			+ " PositionX=\"1.5\" PositionY=\"2\" FieldName=\"b2b1\" PromptMessage=\"\" ItemList=\"b1~t1\"/><Item ID=\"F1\" Text=\"Field one\"/><Item ID=\"F2\" Text=\"-22\"/>";
-
-		readonly string dir = Path.Combine(Path.GetTempPath(), "Barkod2B." + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-		readonly List<string> messages = new List<string>();
-		readonly System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-
-		public Barkod2BTests()
-		{
-			Directory.CreateDirectory(dir);
-		}
-
-		public void Dispose()
-		{
-			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
-			Directory.Delete(dir, true);
-		}
-
-		static T C<T>(Form form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		static MethodInfo Main
-		{
-			get { return typeof(barkodoz_2B).Assembly.GetType("BarkodApp.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static); }
-		}
-
-		// Runs Program.Main on the folder. drive gets the 2D dialog, merge the merge-field form; message boxes
-		// are recorded (their texts) and closed.
-		void Run(string parameters, Action<Form> drive = null, Action<MergeFieldForm> merge = null)
-		{
-			File.WriteAllText(dir + "Parameters.xml", "<Parameters>" + parameters + "</Parameters>");
-			var seen = new HashSet<Form>();
-			Exception error = null;
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				{
-					if (!f.Visible || !seen.Add(f)) continue;
-					// Driven after the tick returns, so that the timer still ticks in a dialog the driver opens.
-					if (f is MergeFieldForm || f is barkodoz_2B)
-						f.BeginInvoke(new Action(() =>
-						{
-							try
-							{
-								if (f is MergeFieldForm) merge((MergeFieldForm)f); else drive(f);
-							}
-							catch (Exception ex)
-							{
-								error = error ?? ex;
-								f.Close();
-							}
-						}));
-					else
-					{
-						messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-							.Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-						f.Close();
-					}
-				}
-			};
-			timer.Start();
-			try
-			{
-				Main.Invoke(null, new object[] { new[] { dir } });
-			}
-			finally
-			{
-				timer.Stop();
-			}
-			if (error != null)
-				throw new Exception("The dialog's driver failed", error);
-		}
-
-		XmlElement Result()
-		{
-			var doc = new XmlDocument();
-			doc.Load(dir + "Parameters.xml");
-			return (XmlElement)doc.DocumentElement.FirstChild;
-		}
 
 		static Bitmap Image(XmlElement p, string attribute)
 		{
