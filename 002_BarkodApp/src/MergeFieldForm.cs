@@ -17,7 +17,6 @@ namespace BarkodApp
 		public new string Text { get; private set; }
 
 		private Dictionary<string, string> itemList;
-		private int kind;
 		private ListBox lstFields;
 		private ListBox lstSelected;
 		private TextBox txtValue;
@@ -31,7 +30,6 @@ namespace BarkodApp
 		{
 			this.itemList = itemList ?? new Dictionary<string, string>();
 			this.mergeFieldItems = new List<string>((mergeFieldItems ?? new List<string>()).Where(this.itemList.ContainsKey));
-			this.kind = kind;
 			Text = value;
 			InitializeComponent();
 			lstFields.Items.AddRange(this.itemList.Keys.ToArray());

@@ -78,7 +78,7 @@ namespace Bytescout.BarCode
 			ForeColor = Color.Black;
 		}
 
-		// "(01)123(10)AB" becomes "01123" + FNC1 + "10AB"; a value with no parentheses is taken as it is.
+		// "(01)123(10)AB" becomes "01123" + FNC1 + "10AB"; a value not in that (AI)data form throws.
 		static string Gs1(string s)
 		{
 			if (!Regex.IsMatch(s, @"^(\(\d{2,4}\)[^()]+)+$")) throw new ArgumentException("The value is not in the (AI)data form.");

@@ -131,13 +131,6 @@ namespace Neodynamic.CF.Barcode1D
 			return set[sum % 43].ToString();
 		}
 
-		// "(01)123(10)AB" becomes "01123" + FNC1 + "10AB": each AI after the first starts with FNC1.
-		static string Gs1(string s)
-		{
-			string[] parts = s.Split(new[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
-			return string.Join("\u00f1", parts.Select(p => p.Replace(")", "")));
-		}
-
 		static bool[] Gs1128(string data)
 		{
 			var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.GS1_FORMAT, true } };
