@@ -102,18 +102,22 @@ namespace Tests.AdditionalFont
             Registry.LocalMachine.CreateSubKey(FontKey).SetValue("DejaVu Sans (TrueType)", "Yok.ttf");
             Open();
             Select("sistem_font_list", "DejaVu Sans");
-            // In the file dialog that opens, the path of another family's file is typed in and opened.
+            // In the file dialog that opens, the path of another family's file is typed in and opened. A message
+            // box on top (Mono's own, where the home folder has no Desktop) is closed, and the timer goes on
+            // until the copy returns.
             var timer = new Timer { Interval = 500 };
             timer.Tick += (s, e) =>
             {
-                timer.Stop();
-                Form dialog = Application.OpenForms.Cast<Form>().Last();
+                Form dialog = Application.OpenForms.Cast<Form>().Last(f => f.Visible);
                 if (dialog == form) return;
+                Button open = dialog.Controls.OfType<Button>().SingleOrDefault(b => b.Text == "Open");
+                if (open == null) { dialog.Close(); return; }
                 dialog.ActiveControl.Text = Dejavu + "DejaVuSerif.ttf";
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                open.PerformClick();
             };
             timer.Start();
             Find<Button>("sayasise_font_kopyala_btn").PerformClick();
+            timer.Stop();
 
             Assert.True(File.Exists(Path.Combine(fonts, "DejaVu Serif.ttf")));
             Assert.Equal(new object[] { "DejaVu Serif" }, Find<ListBox>("sayasis_fonts_list").Items.Cast<object>());

@@ -84,23 +84,23 @@ namespace Tests.Networkmodule
             Assert.True(WaitFor(() => Result.Contains("There is no data file") || Items("data_dosyalari_list").Length > 0), Result);
         }
 
-        // Runs click while a timer answers the form's modal window (a file dialog or a message box):
-        // a file dialog gets the file's path and Open, anything else is closed. Returns the window's type.
+        // Runs click while a timer answers the form's modal windows, the topmost at each tick, until click
+        // returns: a message box (also Mono's own, where the home folder has no Desktop, which may come up
+        // over the file dialog) is closed, a file dialog gets the file's path and Open. Returns the type of
+        // the last window answered.
         string WithDialog(string file, Action click)
         {
             string seen = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                {
-                    timer.Stop();
-                    seen = f.GetType().Name;
-                    var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name == null) { f.Close(); continue; }
-                    name.Text = file;
-                    f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                }
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o != form && o.Visible);
+                if (f == null) return;
+                seen = f.GetType().Name;
+                var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) { f.Close(); return; }
+                name.Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             };
             timer.Start();
             click();
