@@ -102,9 +102,10 @@ namespace Tests.AdditionalFont
             Registry.LocalMachine.CreateSubKey(FontKey).SetValue("DejaVu Sans (TrueType)", "Yok.ttf");
             Open();
             Select("sistem_font_list", "DejaVu Sans");
-            // In the file dialog that opens, the path of another family's file is typed in and opened. A message
-            // box on top (Mono's own, where the home folder has no Desktop) is closed, and the timer goes on
-            // until the copy returns.
+            // In the file dialog that opens, the folder of another family's file is typed in and opened (so that
+            // the dialog leaves a Desktop that the home folder lacks), then that file's path. A message box on top
+            // (Mono's own, shown where the dialog is on such a Desktop) is closed, and the timer goes on until the
+            // copy returns.
             var timer = new Timer { Interval = 500 };
             timer.Tick += (s, e) =>
             {
@@ -112,7 +113,10 @@ namespace Tests.AdditionalFont
                 if (dialog == form) return;
                 Button open = dialog.Controls.OfType<Button>().SingleOrDefault(b => b.Text == "Open");
                 if (open == null) { dialog.Close(); return; }
-                dialog.ActiveControl.Text = Dejavu + "DejaVuSerif.ttf";
+                Control name = dialog.ActiveControl;
+                name.Text = Dejavu;
+                open.PerformClick();
+                name.Text = Dejavu + "DejaVuSerif.ttf";
                 open.PerformClick();
             };
             timer.Start();

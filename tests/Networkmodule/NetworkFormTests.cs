@@ -85,9 +85,9 @@ namespace Tests.Networkmodule
         }
 
         // Runs click while a timer answers the form's modal windows, the topmost at each tick, until click
-        // returns: a message box (also Mono's own, where the home folder has no Desktop, which may come up
-        // over the file dialog) is closed, a file dialog gets the file's path and Open. Returns the type of
-        // the last window answered.
+        // returns: a message box (also Mono's own, which may come up over a file dialog opened on a Desktop
+        // that the home folder lacks) is closed; a file dialog gets the file's folder and Open, so that it
+        // leaves such a Desktop, then the file's path and Open. Returns the type of the last window answered.
         string WithDialog(string file, Action click)
         {
             string seen = null;
@@ -99,8 +99,11 @@ namespace Tests.Networkmodule
                 seen = f.GetType().Name;
                 var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (name == null) { f.Close(); return; }
+                var open = f.Controls.OfType<Button>().First(b => b.Text == "Open");
+                name.Text = Path.GetDirectoryName(file);
+                open.PerformClick();
                 name.Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                open.PerformClick();
             };
             timer.Start();
             click();
