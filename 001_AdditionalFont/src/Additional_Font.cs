@@ -40,17 +40,19 @@ namespace Additional_Font
                     list[i] = Path.GetFileName(list[i]);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             if (list != null)
             {
                 foreach (var t in list)
                 {
-                    // The list shows each file name minus ".ttf", and copy and delete rebuild the
-                    // path as yol + item + ".ttf". Entries must keep that form. The match is
-                    // case-sensitive, so an upper-case ".TTF" stays in the shown name.
+                    // The list shows each file name minus ".ttf"; delete finds the file by that name,
+                    // and copy to a drive adds ".ttf" back, or takes the entry whole where no such
+                    // file is there. The match is case-sensitive, so an upper-case ".TTF" stays in
+                    // the shown name.
                     var name = t.Replace(".ttf", "");
                     sayasis_fonts_list.Items.Add(name);
                 }
@@ -115,7 +117,12 @@ namespace Additional_Font
             float y = Size.Height * (float)0.07;
 
             A.DrawString(text, efont, esolidbrush, x, y);
+            A.Dispose();
+            efont.Dispose();
+            esolidbrush.Dispose();
+            Image eski = onizleme_pb.Image;
             onizleme_pb.Image = bmp;
+            if (eski != null) eski.Dispose();
         }
         private void sayasise_font_kopyala_btn_Click(object sender, EventArgs e)
         {
@@ -147,11 +154,13 @@ namespace Additional_Font
             string path = font_path(font);
             try
             {
-                // The source name comes from the registry value. The copy is always named after
+                // The source name comes from the registry value, a file name in the fonts folder or
+                // a full path (a font installed for one user). The copy is always named after
                 // the family with ".ttf" and overwrites any existing file. Clearing attributes
                 // drops read-only, so later overwrite or delete can succeed. Only IOException
-                // falls through to the file picker.
-                File.Copy(@"C:\Windows\Fonts\" + path, yol+sistem_font_list.SelectedItem.ToString() + ".ttf", true);
+                // falls through to the file picker; a family the key does not name goes there too.
+                if (path == null) throw new FileNotFoundException();
+                File.Copy(Path.Combine(@"C:\Windows\Fonts\", path), yol+sistem_font_list.SelectedItem.ToString() + ".ttf", true);
                 File.SetAttributes(yol + sistem_font_list.SelectedItem.ToString() + ".ttf", FileAttributes.Normal);
                 sayasis_fonts_list.Items.Add(sistem_font_list.SelectedItem.ToString());
             }
@@ -232,7 +241,9 @@ namespace Additional_Font
 
 
                         // Overwrites an existing file of the same name on the target drive.
-                        File.Copy(yol + sayasis_fonts_list.Items[item].ToString()+".ttf", usb_list.SelectedItem.ToString() + @"fonts\" + sayasis_fonts_list.Items[item].ToString() + ".ttf", true);
+                        string dosya = sayasis_fonts_list.Items[item].ToString() + ".ttf";
+                        if (!File.Exists(yol + dosya)) dosya = sayasis_fonts_list.Items[item].ToString();
+                        File.Copy(yol + dosya, usb_list.SelectedItem.ToString() + @"fonts\" + dosya, true);
 
                         usbye_font_kopyala_btn.Text = "OK";
 
@@ -304,10 +315,13 @@ namespace Additional_Font
                 // not take "Arial Bold (TrueType)".
                 if ((valueName == keyName) || (Array.IndexOf(valueName.Split(new[] { " (", " & " }, StringSplitOptions.None), keyName2) >= 0))
                 {
-                    return fontRegistryKey.GetValue(valueName).ToString();
+                    string dosya = fontRegistryKey.GetValue(valueName).ToString();
+                    fontRegistryKey.Close();
+                    return dosya;
                 }
             }
 
+            fontRegistryKey.Close();
             return null;
         }
         public static string getFontNameFromFile(string path)

@@ -84,28 +84,14 @@ namespace Tests.AdditionalFont
             Assert.Contains(Enumerable.Range(0, 465), x => bmp.GetPixel(x, 50).R < 100);
         }
 
-        [Fact]
-        public void Copy_takes_the_file_the_registry_names_for_exactly_that_family()
+        // Clicks >> on "DejaVu Sans". In a file dialog that opens, the folder of another family's file is typed in and
+        // opened (so that the dialog leaves a Desktop that the home folder lacks), then that file's path. A message box
+        // on top (Mono's own, shown where the dialog is on such a Desktop) is closed, and the timer goes on until the
+        // copy returns.
+        void Kopyala()
         {
             Open();
             Select("sistem_font_list", "DejaVu Sans");
-            Find<Button>("sayasise_font_kopyala_btn").PerformClick();
-
-            string copy = Path.Combine(fonts, "DejaVu Sans.ttf");
-            Assert.Equal(File.ReadAllBytes(Dejavu + "DejaVuSans.ttf"), File.ReadAllBytes(copy));
-            Assert.Contains("DejaVu Sans", Find<ListBox>("sayasis_fonts_list").Items.Cast<string>());
-        }
-
-        [Fact]
-        public void Copy_falls_back_to_a_chosen_file_and_lists_it_under_its_own_family()
-        {
-            Registry.LocalMachine.CreateSubKey(FontKey).SetValue("DejaVu Sans (TrueType)", "Yok.ttf");
-            Open();
-            Select("sistem_font_list", "DejaVu Sans");
-            // In the file dialog that opens, the folder of another family's file is typed in and opened (so that
-            // the dialog leaves a Desktop that the home folder lacks), then that file's path. A message box on top
-            // (Mono's own, shown where the dialog is on such a Desktop) is closed, and the timer goes on until the
-            // copy returns.
             var timer = new Timer { Interval = 500 };
             timer.Tick += (s, e) =>
             {
@@ -122,6 +108,31 @@ namespace Tests.AdditionalFont
             timer.Start();
             Find<Button>("sayasise_font_kopyala_btn").PerformClick();
             timer.Stop();
+        }
+
+        // The key's value is a file name in C:\Windows\Fonts\, or a full path (a font installed for one user).
+        [Theory]
+        [InlineData("DejaVuSans.ttf")]
+        [InlineData(Dejavu + "DejaVuSans.ttf")]
+        public void Copy_takes_the_file_the_registry_names_for_exactly_that_family(string dosya)
+        {
+            Registry.LocalMachine.CreateSubKey(FontKey).SetValue("DejaVu Sans (TrueType)", dosya);
+            Kopyala();
+
+            string copy = Path.Combine(fonts, "DejaVu Sans.ttf");
+            Assert.Equal(File.ReadAllBytes(Dejavu + "DejaVuSans.ttf"), File.ReadAllBytes(copy));
+            Assert.Contains("DejaVu Sans", Find<ListBox>("sayasis_fonts_list").Items.Cast<string>());
+        }
+
+        // The key names a file that is missing, or holds no value for the family.
+        [Theory]
+        [InlineData("Yok.ttf")]
+        [InlineData(null)]
+        public void Copy_falls_back_to_a_chosen_file_and_lists_it_under_its_own_family(string dosya)
+        {
+            using (var key = Registry.LocalMachine.CreateSubKey(FontKey))
+                if (dosya == null) key.DeleteValue("DejaVu Sans (TrueType)"); else key.SetValue("DejaVu Sans (TrueType)", dosya);
+            Kopyala();
 
             Assert.True(File.Exists(Path.Combine(fonts, "DejaVu Serif.ttf")));
             Assert.Equal(new object[] { "DejaVu Serif" }, Find<ListBox>("sayasis_fonts_list").Items.Cast<object>());
