@@ -57,7 +57,12 @@ namespace DatabaseWizard.User_Controls
             // ToTable copies only the rows and order the view currently shows, so the active
             // filter and sort carry into the result step.
             C.modifiedDataTable = dv.ToTable();
-            C.copyCount = int.Parse(txtCopyCount.Text);
+            if (!int.TryParse(txtCopyCount.Text, out int copyCount))
+            {
+                MessageBox.Show(Localization.mbYouMustEnterInteger);
+                return;
+            }
+            C.copyCount = copyCount;
             gthis.dataSettings.Visibility = Visibility.Collapsed;
             gthis.resultScreen.Visibility = Visibility.Visible;
         }
@@ -70,6 +75,7 @@ namespace DatabaseWizard.User_Controls
                 // C.selectedFieldsDataTable. Filters, sort lists and the query start empty again,
                 // so earlier choices do not carry over.
                 stckFilter.Children.Clear();
+                dizi.Clear();
                 lstFields.Items.Clear();
                 lstSelectedColumns.Items.Clear();
                 query = "";
@@ -313,18 +319,30 @@ namespace DatabaseWizard.User_Controls
                         }
                     }
                 }
-                dv.RowFilter = query;
+                try
+                {
+                    dv.RowFilter = query;
+                }
+                catch (Exception ex)
+                {
+                    // A condition the view cannot evaluate, e.g. LIKE on a number column, is
+                    // shown and its fragment dropped, and the filter is rebuilt from the others.
+                    MessageBox.Show(ex.Message);
+                    s.Tag = null;
+                    UpdateDataTable();
+                    return;
+                }
                 dataGrid.ItemsSource = dv;
             }
             else if ((cbClmns.SelectedIndex != -1 && cbExp.SelectedItem != null) && (cbExp.SelectedItem.ToString() == "IS NULL" || cbExp.SelectedItem.ToString() == "IS NOT NULL") && (txt.Text == ""))
             {
                 if (cbExp.SelectedItem.ToString() == "IS NOT NULL")
                 {
-                    query = cbClmns.SelectedItem.ToString() + " " + cbExp.SelectedItem.ToString();
+                    query = "[" + cbClmns.SelectedItem.ToString() + "] " + cbExp.SelectedItem.ToString();
                 }
                 else if (cbExp.SelectedItem.ToString() == "IS NULL")
                 {
-                    query = cbClmns.SelectedItem.ToString() + " " + cbExp.SelectedItem.ToString();
+                    query = "[" + cbClmns.SelectedItem.ToString() + "] " + cbExp.SelectedItem.ToString();
                 }
                 s.Tag = query;
                 query = "";
@@ -343,7 +361,17 @@ namespace DatabaseWizard.User_Controls
                         }
                     }
                 }
-                dv.RowFilter = query;
+                try
+                {
+                    dv.RowFilter = query;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    s.Tag = null;
+                    UpdateDataTable();
+                    return;
+                }
                 dataGrid.ItemsSource = dv;
             }
             else
