@@ -65,8 +65,9 @@ namespace grafik_kontrol {
             borderColor = Color.Blue;
             // The border is drawn straight onto the window, not stored anywhere. For that reason
             // it is drawn again in the mouse, move and drag handlers and during painting.
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
 
         }
 
@@ -81,8 +82,9 @@ namespace grafik_kontrol {
             this.tip = tip;
             this.font = font;
             this.deger = deger;
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             base.BackColor = Color.Transparent;
             InitializeComponent();
@@ -103,8 +105,9 @@ namespace grafik_kontrol {
             this.resim = resim;
 
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                    borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             SetStyle(ControlStyles.Opaque, true);
             BackColor = System.Drawing.Color.Transparent;
 
@@ -119,8 +122,9 @@ namespace grafik_kontrol {
             this.tip = tip;
             this.resim = resim;
 
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 
             SetStyle(ControlStyles.Opaque, true);
@@ -140,8 +144,9 @@ namespace grafik_kontrol {
             // The pen width is kalinlik. The pen is used only by the outline shapes. The filled
             // shapes use a black brush but keep the same inset.
             Pen pen = new Pen(Brushes.Black, kalinlik); 
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
 
 
             // Each tip value selects one drawing mode. A value not listed here falls into default
@@ -253,14 +258,16 @@ namespace grafik_kontrol {
         {
             borderColor = color;
 
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-           borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+               borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnMouseMove(e);
         }
 
@@ -270,39 +277,45 @@ namespace grafik_kontrol {
         }
         protected override void OnClick(EventArgs e)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnClick(e);
         }
         protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-           borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+               borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnMouseDown(e);
         }
         protected override void OnMove(EventArgs e)
         {
 
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnMove(e);
         }
         protected override void OnDragDrop(DragEventArgs drgevent)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-               borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                   borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnDragDrop(drgevent);
         }
         protected override void OnDragEnter(DragEventArgs drgevent)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-              borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                  borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnDragEnter(drgevent);
         }
         protected override void OnDragOver(DragEventArgs drgevent)
         {
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-             borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                 borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             base.OnDragOver(drgevent);
         }
 
@@ -339,8 +352,9 @@ namespace grafik_kontrol {
         protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs e)
         {
             Color BackColor = Color.FromArgb(this.Opacity, Color.Transparent);
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
 
         }
         /// <summary>
@@ -354,8 +368,9 @@ namespace grafik_kontrol {
             if (Parent == null)
                 return;
             Rectangle rc = new Rectangle(this.Location, this.Size);
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-           Color.HotPink, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+               borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
             Parent.Invalidate(rc, true);
 
         }
@@ -367,10 +382,11 @@ namespace grafik_kontrol {
         public Size boyut_ayarla(string deger, Font fnt)
         {
 
-            Graphics gc = this.CreateGraphics();
-
-            Size s = gc.MeasureString(deger, fnt).ToSize();
-            return s;
+            using (Graphics gc = this.CreateGraphics())
+            {
+                Size s = gc.MeasureString(deger, fnt).ToSize();
+                return s;
+            }
         }
 
         /// <summary>
@@ -382,8 +398,9 @@ namespace grafik_kontrol {
             tip = "genel";
             this.resim = resim;
 
-            System.Windows.Forms.ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle,
-            borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
+            using (Graphics cg = this.CreateGraphics())
+                System.Windows.Forms.ControlPaint.DrawBorder(cg, this.ClientRectangle,
+                borderColor, System.Windows.Forms.ButtonBorderStyle.Solid);
 
             this.InvalidateEx();
         }
