@@ -263,14 +263,15 @@ namespace Networkmodule
                     seriport.DataBits = Convert.ToInt32(databits_list.SelectedItem.ToString());
                     seriport.StopBits = StopBits.One;
                     seriport.Open();
-                    // The template list is requested only after Open succeeds. Any failure is
-                    // swallowed, and the connection panel stays visible.
+                    // The template list is requested only after Open succeeds. On any failure the
+                    // connection warning is shown, and the connection panel stays visible.
                     sablonlari_listele();
                     panel_sifre.Visible = false;
                     panel_sablonlar.Visible = true;
                 }
                 catch
                 {
+                    MessageBox.Show(uyari_baglanti_kurulamadi);
                 }
             }
 
@@ -385,6 +386,7 @@ namespace Networkmodule
             }
             catch (SocketException)
             {
+                soket.Close();
                 MessageBox.Show(uyari_baglanti_kurulamadi);
             }
         }
@@ -406,20 +408,29 @@ namespace Networkmodule
         private void veri_al()
         {
             Byte[] recv_bytes = new Byte[1024];
+            string gelen = "";
             while (true)
             {
                 try
                 {
-                    // This blocks on the background thread. Each Receive is treated as one
-                    // complete reply, up to 1024 bytes, and decoded as ASCII.
+                    // This blocks on the background thread. Each Receive, up to 1024 bytes, is
+                    // decoded as ASCII and added to gelen, which may hold part of a reply or
+                    // several replies.
                     int recv = soket.Receive(recv_bytes);
                     // Zero bytes means the peer closed the connection, so the thread ends. A
                     // socket error ends it the same way through the catch.
                     if (recv == 0) return;
-                    gelen_veri = Encoding.ASCII.GetString(recv_bytes, 0, recv);
-                    // Controls may only be touched on the UI thread, so the display is marshalled
-                    // there with Invoke.
-                    this.Invoke(new tcp_dlg(gelen_veri_goster));
+                    gelen += Encoding.ASCII.GetString(recv_bytes, 0, recv);
+                    // Each whole reply, up to and including its '^', is cut off the front and
+                    // shown. Controls may only be touched on the UI thread, so the display is
+                    // marshalled there with Invoke.
+                    int son;
+                    while ((son = gelen.IndexOf('^')) >= 0)
+                    {
+                        gelen_veri = gelen.Substring(0, son + 1);
+                        gelen = gelen.Substring(son + 1);
+                        this.Invoke(new tcp_dlg(gelen_veri_goster));
+                    }
                 }
                 catch (Exception)
                 {
@@ -433,33 +444,31 @@ namespace Networkmodule
         /// </summary>
         private void seriport_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Serial data can arrive in pieces, so chunks are collected in govdem until one ends
-            // with '^', the reply terminator. Only then is the whole reply passed on and the
-            // buffer cleared.
-            string mesaj = seriport.ReadExisting();
-            if (mesaj.EndsWith("^"))
+            // Serial data can arrive in pieces, so chunks are collected in govdem. Each whole
+            // reply, up to and including '^', the reply terminator, is then passed on and cut
+            // off the front of the buffer.
+            govdem += seriport.ReadExisting();
+            int son;
+            while ((son = govdem.IndexOf('^')) >= 0)
             {
-                govdem += mesaj;
-                gelen_veri = govdem;
+                gelen_veri = govdem.Substring(0, son + 1);
+                govdem = govdem.Substring(son + 1);
                 this.Invoke(new tcp_dlg(gelen_veri_goster));
-                govdem = "";
             }
-            else
-                govdem += mesaj;
         }
 
         private void gelen_veri_goster()
         {
             // This runs on the UI thread, through Invoke from either receive path. It reads the
             // shared gelen_veri field, which each receive overwrites before invoking.
-            if (gelen_veri.StartsWith("~SPGRES"))
+            if (gelen_veri.StartsWith("~SPGRES") && gelen_veri.Length >= 17)
             {
                 // A reply is laid out as "~SPGRES", one separator character, a 6-character command
                 // code, one more separator, the result, and 2 trailing characters. So the code is
                 // read from index 8 and the result from index 15, with Length - 17 characters. For
                 // example, a 19-character reply yields a 2-character result such as "OK".
                 string komut = gelen_veri.Substring(8, 6);
-                // A reply shorter than 17 characters makes this Substring throw on the UI thread.
+                // A reply shorter than 17 characters is ignored above, as this Substring would throw.
                 string sonuc = gelen_veri.Substring(15, gelen_veri.Length - 17);
                 lbl_Result.Visible = true;
                 string[] SatirlarKomut;
@@ -483,11 +492,11 @@ namespace Networkmodule
                         sablonlari_listele();
                         break;
                     case "SPLCDF":
+                        // This re-enables the form that database_dosyasi_gonder_btn_Click
+                        // disabled before sending, whatever the result.
+                        this.Enabled = true;
                         if (sonuc == "OK")
                         {
-                            // This re-enables the form that database_dosyasi_gonder_btn_Click
-                            // disabled before sending.
-                            this.Enabled = true;
                             lbl_Result.Text = "Data File is created succesfully";
                             data_dosyasi_listele();
                         }
@@ -604,16 +613,19 @@ namespace Networkmodule
                         break;
                     case "SPGGRR":
                         lbl_Result.Text = "Remaining Ribbon Percentage: " + sonuc;
-                        // The result must be a plain integer, or Convert.ToInt32 throws here.
-                        kalan_ribon_oranini_goster(Convert.ToInt32(sonuc));
+                        // The level is shown only when the result is a plain integer.
+                        int oran;
+                        if (int.TryParse(sonuc, out oran))
+                            kalan_ribon_oranini_goster(oran);
                         break;
                     case "SPGGSN":
                         lbl_Result.Text = "Serial Number of Printer: " + sonuc;
                         break;
                 }
                 // The timestamp is appended after every recognised ~SPGRES reply, including
-                // command codes not listed above.
-                lbl_Result.Text += "  [" + DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture) + "]";
+                // command codes not listed above. Where the text above was left unchanged, it
+                // replaces the earlier timestamp.
+                lbl_Result.Text = System.Text.RegularExpressions.Regex.Replace(lbl_Result.Text, @"  \[\d\d:\d\d:\d\d\]$", "") + "  [" + DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture) + "]";
             }
 
         }
@@ -753,8 +765,8 @@ namespace Networkmodule
                     // The CSV is sent as ~SPLCDF{filename~gt~content}^, with the content trimmed
                     // at both ends.
                     string komut = "~SPLCDF{" + dosya_adi + "~gt~" + dosya.Trim() + "}^";
-                    // The form stays disabled until a successful SPLCDF reply arrives in
-                    // gelen_veri_goster. Only an ArgumentException re-enables it here.
+                    // The form stays disabled until the SPLCDF reply arrives in gelen_veri_goster.
+                    // A failure to read or send re-enables it here.
                     this.Enabled = false;
                     lbl_Result.Text = "";
                     if (con_type == "ethernet")
@@ -765,6 +777,11 @@ namespace Networkmodule
                 catch (ArgumentException)
                 {
                     this.Enabled = true;
+                }
+                catch (Exception ex)
+                {
+                    this.Enabled = true;
+                    MessageBox.Show(ex.ToString());
                 }
             }
         }
@@ -898,10 +915,12 @@ namespace Networkmodule
         }
         /// <summary>
         /// This applies all serial settings from the lists, then opens and immediately closes the
-        /// port to check that they are accepted. Errors are ignored.
+        /// port to check that they are accepted. Errors are ignored. With no port chosen, or while
+        /// the port is open, nothing is applied.
         /// </summary>
         private void gonderRS232_btn_Click(object sender, EventArgs e)
         {
+            if (com_tipi_list.SelectedItem == null || seriport.IsOpen) return;
 
             seriport.PortName = com_tipi_list.SelectedItem.ToString();
             seriport.BaudRate = Convert.ToInt32(baud_rate_list.SelectedItem);

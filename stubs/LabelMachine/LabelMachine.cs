@@ -73,8 +73,6 @@ namespace LabelMachine
                         Log("<- " + (frame.Length > 70 ? frame.Substring(0, 70) + "..." : frame).Replace("\r", "").Replace("\n", " ") + "\n-> " + reply);
                         var data = Encoding.UTF8.GetBytes(reply);
                         stream.Write(data, 0, data.Length);
-                        // The form reads each Receive() as one whole reply, so replies must not run together.
-                        Thread.Sleep(150);
                     }
                 }
             }

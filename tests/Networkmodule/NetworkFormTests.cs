@@ -150,11 +150,13 @@ namespace Tests.Networkmodule
         }
 
         [Fact]
-        public void RS232_send_button_applies_parity_and_stop_bits()
+        public void RS232_send_button_applies_parity_and_stop_bits_and_skips_a_missing_port()
         {
             Open();
             C<RadioButton>("rs_232_rb").PerformClick();
             var com = C<ComboBox>("com_tipi_list");
+            com.SelectedIndex = -1;
+            Click("gonderRS232_btn");
             com.Items.Add(Path.Combine(dir, "no-such-port"));
             com.SelectedIndex = com.Items.Count - 1;
             C<ComboBox>("parity_list").SelectedItem = "Even";
@@ -223,6 +225,33 @@ namespace Tests.Networkmodule
             Assert.Equal("kod;ad\n1;Elma", machine.DataFiles.Values.Single());
             Assert.EndsWith("urunler.csv", Items("data_dosyalari_list")[0]);
             Assert.StartsWith("Data File is created succesfully", Result);
+        }
+
+        [Fact]
+        public void Send_csv_enables_the_form_again_when_the_machine_rejects_it_or_the_link_is_closed()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Open();
+                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var client = listener.AcceptTcpClient())
+                {
+                    string csv = Path.Combine(dir, "urunler.csv");
+                    File.WriteAllText(csv, "kod;ad\n1;Elma\n");
+                    WithDialog(csv, () => Click("database_dosyasi_gonder_btn"));
+                    Assert.False(form.Enabled);
+                    var data = Encoding.ASCII.GetBytes("~SPGRES{SPLCDF|ERROR}^");
+                    client.GetStream().Write(data, 0, data.Length);
+                    Assert.True(WaitFor(() => form.Enabled), Result);
+                    Assert.StartsWith("ERROR. Data File couldn't create", Result);
+                    typeof(NetworkForm).GetMethod("baglantiyi_sonlandir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    Assert.Contains("MessageBox", WithDialog(csv, () => Click("database_dosyasi_gonder_btn")));
+                    Assert.True(form.Enabled);
+                }
+            }
+            finally { listener.Stop(); }
         }
 
         [Fact]
@@ -331,7 +360,7 @@ namespace Tests.Networkmodule
                 Connect(((IPEndPoint)listener.LocalEndpoint).Port);
                 using (var client = listener.AcceptTcpClient())
                 {
-                    var data = Encoding.ASCII.GetBytes("junk before a reply is ignored");
+                    var data = Encoding.ASCII.GetBytes("~SPEVNT{a message that is no reply is ignored}^");
                     client.GetStream().Write(data, 0, data.Length);
                     Thread.Sleep(150);
                     data = Encoding.ASCII.GetBytes(reply);
@@ -358,6 +387,31 @@ namespace Tests.Networkmodule
                     client.GetStream().Write(data, 0, data.Length);
                     Assert.True(WaitFor(() => Items("makine_sablonlari_list").Length == 3));
                     Assert.Equal(new[] { "a_53", "b_32", "c" }, Items("makine_sablonlari_list"));
+                }
+            }
+            finally { listener.Stop(); }
+        }
+
+        [Fact]
+        public void Reply_parser_takes_replies_cut_or_joined_and_outlives_a_short_one()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Open();
+                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var client = listener.AcceptTcpClient())
+                {
+                    foreach (string part in new[] { "~SPGRES{X}^", "~SPGRES{SPLGST|a<b}^~SPGRES{SPLG", "SD|x.csv}^" })
+                    {
+                        var data = Encoding.ASCII.GetBytes(part);
+                        client.GetStream().Write(data, 0, data.Length);
+                        Thread.Sleep(150);
+                    }
+                    Assert.True(WaitFor(() => Items("data_dosyalari_list").Length == 1), Result);
+                    Assert.Equal(new[] { "a", "b" }, Items("makine_sablonlari_list"));
+                    Assert.Equal(new[] { "x.csv" }, Items("data_dosyalari_list"));
                 }
             }
             finally { listener.Stop(); }
