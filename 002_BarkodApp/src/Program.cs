@@ -312,7 +312,7 @@ namespace BarkodApp
                         string FontFamily = veriSeti.Tables[0].Rows[0]["FontFamily"].ToString();
                         string FontBold = veriSeti.Tables[0].Rows[0]["FontBold"].ToString();
                         string FontItalic = veriSeti.Tables[0].Rows[0]["FontItalic"].ToString();
-                        int FontSize = int.Parse(veriSeti.Tables[0].Rows[0]["FontSize"].ToString());
+                        float FontSize = float.Parse(veriSeti.Tables[0].Rows[0]["FontSize"].ToString());
                         int Height = int.Parse(veriSeti.Tables[0].Rows[0]["Height"].ToString());
                         int Width = int.Parse(veriSeti.Tables[0].Rows[0]["Width"].ToString());
                         string Rotate = veriSeti.Tables[0].Rows[0]["Rotate"].ToString();
@@ -352,8 +352,9 @@ namespace BarkodApp
                                 listeParams.Add(item);
                             }
                         }
-                        // FontSize was read as an integer, so a fractional size saved earlier
-                        // would make int.Parse throw.
+                        // FontSize is read with the current culture, as the new-barcode branch
+                        // writes it and types 3 and 4 read it, so a fractional size such as 8.25
+                        // is kept.
                         Font font = new Font(FontFamily, FontSize);
                         if (FontBold == "True" && FontItalic == "True")
                             font = new Font(font, FontStyle.Bold | FontStyle.Italic);
@@ -414,8 +415,7 @@ namespace BarkodApp
 
                             FontBold = font.Bold.ToString();
                             FontItalic = font.Italic.ToString();
-                            // The cast truncates the font size. For example, 10.5 is saved as 10,
-                            // which keeps it readable by the int.Parse used on the read path.
+                            // The cast truncates the font size. For example, 10.5 is saved as 10.
                             FontSize = (int)font.Size;
                             FontFamily = font.FontFamily.Name;
 

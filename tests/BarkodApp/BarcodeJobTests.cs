@@ -19,6 +19,11 @@ namespace Tests.BarkodApp
 		const string Defaults = "True~0.7~2~0.02~None~0.02~0~0.01~A~A~Auto~BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
 		const string NewDialog = "<Parameter Type=\"1\" Read=\"false\" Language=\"{0}\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"1.5\" PositionY=\"4\" FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1 Barcode2\"/>"
 			+ "<Item ID=\"ProductCode\" Text=\"869123456789\"/><Item ID=\"Lot\" Text=\"A{{[GS]}}17\"/>";
+		const string Saved = "Code 39~HELLO-39~True~0.9~2~0.03~None~0.02~0~0.01~A~A~Auto~04)BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
+		const string Edit = "<Parameter Type=\"1\" Read=\"true\" Language=\"{0}\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"2.5\" PositionY=\"4\" "
+			+ "FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1\" Barkod=\"\" BarkodText=\"" + Saved + "\" FontFamily=\"DejaVu Sans\" FontBold=\"True\" "
+			+ "FontItalic=\"False\" FontSize=\"{1}\" Height=\"40\" Width=\"100\" Rotate=\"saga döndür\" IsMergeField=\"False\" IsInvert=\"False\" IsMirror=\"True\" "
+			+ "IsHidden=\"True\" IsUserEntered=\"False\" MergeFieldItems=\"\"/>";
 
 		static Bitmap Image_(string base64)
 		{
@@ -100,11 +105,7 @@ namespace Tests.BarkodApp
 		[Fact]
 		public void SavedBarcode_ReopensWithItsSettings()
 		{
-			string saved = "Code 39~HELLO-39~True~0.9~2~0.03~None~0.02~0~0.01~A~A~Auto~04)BelowCenter~False~True~False~False~None~0~0.2~0.2~True~0.85~0.1~0.1~0.1~0.1~0.1~0.1~0.1~0.2~Ascii~~AboveCenter~0.01~System0~False~sabit~6";
-			Run("<Parameter Type=\"1\" Read=\"true\" Language=\"en-US\" TemplateType=\"rox\" DesignAreaWidth=\"2\" DesignAreaHeight=\"1\" PositionX=\"2.5\" PositionY=\"4\" "
-				+ "FieldName=\"Barcode1\" PromptMessage=\"\" ItemList=\"Text1\" Barkod=\"\" BarkodText=\"" + saved + "\" FontFamily=\"DejaVu Sans\" FontBold=\"True\" "
-				+ "FontItalic=\"False\" FontSize=\"12\" Height=\"40\" Width=\"100\" Rotate=\"saga döndür\" IsMergeField=\"False\" IsInvert=\"False\" IsMirror=\"True\" "
-				+ "IsHidden=\"True\" IsUserEntered=\"False\" MergeFieldItems=\"\"/>", f =>
+			Run(string.Format(Edit, "en-US", "12"), f =>
 			{
 				Assert.Equal("Code 39", C<ComboBox>(f, "cmbBarcodeName").SelectedItem);
 				Assert.Equal("HELLO-39", C<TextBox>(f, "barkod_degeri_txt").Text);
@@ -113,7 +114,7 @@ namespace Tests.BarkodApp
 				Ok(f);
 			});
 			var p = Result();
-			Assert.Equal(saved, p.GetAttribute("BarkodText"));
+			Assert.Equal(Saved, p.GetAttribute("BarkodText"));
 			Assert.Equal(new[] { "saga döndür", "True", "True", "2.5" }, new[] { "Rotate", "IsHidden", "IsMirror", "PositionX" }.Select(p.GetAttribute));
 			Assert.Equal("HELLO-39G", Decode(Image_(p.GetAttribute("Barkod"))));
 		}
@@ -205,6 +206,15 @@ namespace Tests.BarkodApp
 		{
 			Run(string.Format(NewDialog, "de-DE"), Ok);
 			Assert.Equal(new[] { "1.5", "4" }, new[] { "PositionX", "PositionY" }.Select(Result().GetAttribute));
+		}
+
+		[Fact]
+		public void CommaCulture_EditOfAFractionalFontSize_SavesThePositionsUnchanged()
+		{
+			Run(string.Format(Edit, "de-DE", "8,25"), Ok);
+			Assert.Empty(messages);
+			Assert.NotEmpty(Result().GetAttribute("Barkod"));
+			Assert.Equal(new[] { "2.5", "4" }, new[] { "PositionX", "PositionY" }.Select(Result().GetAttribute));
 		}
 
 		static string Program_(string method, string value)
