@@ -13,7 +13,7 @@ namespace BarkodApp
 		/// <summary>
 		/// Redraws the preview from the form state. barkodimg keeps the last image that could be
 		/// drawn, so a value that is being typed never leaves it null. The preview shows the chosen
-		/// rotation; barkodimg itself stays unrotated.
+		/// rotation; barkodimg itself stays unrotated. A drawn image enables OK again.
 		/// </summary>
 		private void barkod_degistir(object sender, EventArgs e)
 		{
@@ -32,6 +32,7 @@ namespace BarkodApp
 			if (img != null)
 			{
 				barkodimg = (Bitmap)img;
+				tamam_btn.Enabled = true;
 				Bitmap onizleme = (Bitmap)barkodimg.Clone();
 				switch (cmbOrientation.SelectedIndex)
 				{

@@ -244,8 +244,7 @@ namespace BarkodApp
 					segmentcount_lbl.Text = "6";
 				}
 				// Only a valid barcode updates barkod_text and barkod_font. When it is not valid,
-				// the dialog still goes on to read position and size, sets isCancelTrue to false
-				// and closes. The previous barkod_text is kept.
+				// the dialog stays open with OK disabled until the preview draws again.
 				if (barkod_kontrol_et())
 				{
 					// Fields are joined with '~' in a fixed order, and the load code reads them
@@ -294,9 +293,13 @@ namespace BarkodApp
 						"sabit" + '~' +
 						segmentcount_lbl.Text.ToString();
 					// Strips the "NN) " prefixes that the option labels may carry, so only the
-					// bare value is stored. This runs on the whole joined string, so the same
-					// digit-paren-space sequence inside the barcode value or text is removed too.
-					barkod_text = barkod_text.ToString().Replace("07) ", "").Replace("08) ", "").Replace("01) ", "").Replace("02) ", "").Replace("03) ", "").Replace("04) ", "").Replace("05) ", "").Replace("06) ", "").Replace("09) ", "").Replace("10) ", "").Replace("11) ", "").Replace("12) ", "").Replace("13) ", "").Replace("14) ", "").Replace("15) ", "").Replace("16) ", "");
+					// bare value is stored. The value (1), supplement code (19) and text (33) are
+					// the user's own and are left as typed.
+					string[] alanlar = barkod_text.Split('~');
+					for (int i = 0; i < alanlar.Length; i++)
+						if (i != 1 && i != 19 && i != 33)
+							alanlar[i] = alanlar[i].Replace("07) ", "").Replace("08) ", "").Replace("01) ", "").Replace("02) ", "").Replace("03) ", "").Replace("04) ", "").Replace("05) ", "").Replace("06) ", "").Replace("09) ", "").Replace("10) ", "").Replace("11) ", "").Replace("12) ", "").Replace("13) ", "").Replace("14) ", "").Replace("15) ", "").Replace("16) ", "");
+					barkod_text = string.Join("~", alanlar);
 					
 					FontStyle fs = FontStyle.Regular;
 					if (chkBold.Checked && chkItalic.Checked)
@@ -313,19 +316,24 @@ namespace BarkodApp
 				else
 				{
 					tamam_btn.Enabled = false;
+					return;
 				}
 				if (txtPositionX.Text.Length == 0) positionX = 0;
 				if (txtPositionY.Text.Length == 0) positionY = 0;
-				if (txtPositionX.TextLength > 0)
-					positionX = Convert.ToDouble(txtPositionX.Text);
-				if (txtPositionY.TextLength > 0)
-					positionY = Convert.ToDouble(txtPositionY.Text);
-				// Width and height are only overwritten when their boxes hold text. Otherwise the
-				// earlier values stay.
-				if (txtWidth.TextLength > 0)
-					genisligi = Convert.ToInt32(txtWidth.Text);
-				if (txtHeight.TextLength > 0)
-					yuksekligi = Convert.ToInt32(txtHeight.Text);
+				// Text that does not parse, such as a lone "-", keeps the value the TextChanged
+				// handlers parsed last.
+				double konum;
+				if (txtPositionX.TextLength > 0 && double.TryParse(txtPositionX.Text, out konum))
+					positionX = konum;
+				if (txtPositionY.TextLength > 0 && double.TryParse(txtPositionY.Text, out konum))
+					positionY = konum;
+				// Width and height are only overwritten when their boxes hold a whole number.
+				// Otherwise the earlier values stay.
+				int boyut;
+				if (txtWidth.TextLength > 0 && int.TryParse(txtWidth.Text, out boyut))
+					genisligi = boyut;
+				if (txtHeight.TextLength > 0 && int.TryParse(txtHeight.Text, out boyut))
+					yuksekligi = boyut;
 
 				// The combo index order is 0 none, 1 rotate 90, 2 rotate 180, 3 rotate 270. The
 				// load code maps the stored word back with the same indexes. Any other index

@@ -81,28 +81,36 @@ namespace BarkodApp
                 QRCodeVersion_lbl.Text;
                 tamam_btn.Enabled = true;
             }
-            else tamam_btn.Enabled = false;
+            else
+            {
+                // The dialog stays open with OK disabled until the preview draws again.
+                tamam_btn.Enabled = false;
+                return;
+            }
 
-            // An empty box means zero; a non-empty box is parsed again below, so text that is not
-            // a number throws here even though the TextChanged handler ignored it.
+            // An empty box means zero; a non-empty box is parsed again below, and text that is not
+            // a number keeps the value the TextChanged handler parsed last.
             if (txtPositionX.Text.Length == 0)
                 positionX = 0;
 
             if (txtPositionY.Text.Length == 0)
                 positionY = 0;
 
-            if (txtPositionX.TextLength > 0)
-                positionX = Convert.ToDouble(txtPositionX.Text);
+            double konum;
+            if (txtPositionX.TextLength > 0 && double.TryParse(txtPositionX.Text, out konum))
+                positionX = konum;
 
-            if (txtPositionY.TextLength > 0)
-                positionY = Convert.ToDouble(txtPositionY.Text);
+            if (txtPositionY.TextLength > 0 && double.TryParse(txtPositionY.Text, out konum))
+                positionY = konum;
 
-            // Width and height keep their previous values when the box is empty.
-            if (txtWidth.TextLength > 0)
-                genisligi = Convert.ToInt32(txtWidth.Text);
+            // Width and height keep their previous values when the box is empty or holds no
+            // whole number.
+            int boyut;
+            if (txtWidth.TextLength > 0 && int.TryParse(txtWidth.Text, out boyut))
+                genisligi = boyut;
 
-            if (txtHeight.TextLength > 0)
-                heightValue = Convert.ToInt32(txtHeight.Text);
+            if (txtHeight.TextLength > 0 && int.TryParse(txtHeight.Text, out boyut))
+                heightValue = boyut;
 
             switch (dondur_list.SelectedIndex)
             {

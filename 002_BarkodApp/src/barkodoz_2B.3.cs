@@ -16,8 +16,8 @@ namespace BarkodApp
         /// Builds one barcode image from a '~'-separated template string whose fields 0 to 9 sit at
         /// fixed positions: type, value, bar width, height, ratio, Aztec, DataMatrix and QR module
         /// sizes, QR error level and the inverted-print flag. Field 10 selects the layout of the
-        /// remaining fields. It returns null after showing a warning when neither engine accepts
-        /// the value.
+        /// remaining fields. It returns null after showing a warning when the engine that draws
+        /// it rejects the value.
         /// </summary>
         public Image barkod_resmi_olustur(string barkod_text, string dondurme)
         {
@@ -1262,8 +1262,7 @@ namespace BarkodApp
                 }
                 else if (barkod_tipi == "QRCode") //qrcode ayarlanıyor
                 {
-                    // The Neodynamic symbology is also set to QR, so its validity check on the
-                    // return path evaluates the value as QR.
+                    // The Neodynamic symbology is also set to QR.
                     barkod.Symbology = Symbology2D.QRCode;
 
                     // The version number is taken from characters 1 and 2, so "V07" gives 7. Any
@@ -1308,8 +1307,8 @@ namespace BarkodApp
                 try
                 {
                     string _Code = barkod_degeri;
-                    // A value the control rejects is replaced with this fixed GS1-form value, so
-                    // that an image can still be drawn.
+                    // A value the control rejects is replaced with this fixed GS1-form value; the
+                    // check before rendering then rejects the template value.
                     if (barkod2.ValueIsValid(_Code))
                     {
                         barkod2.Value = _Code;
@@ -1376,8 +1375,9 @@ namespace BarkodApp
                 Bitmap image = datamatrix.BMPPicture;
                 return image;  // Datamatrix dondururyor her defasında..                
             }
-            else if (barkod.IsCodeValid || barkod2.ValueIsValid(barkod_degeri))
+            else if (barkod_tipi == "GS2-Datamatrix" || barkod_tipi == "QRCode" ? barkod2.ValueIsValid(barkod_degeri) : barkod.IsCodeValid)
             {
+                // The value is checked by the control that renders it.
                 if (barkod_tipi == "GS2-Datamatrix" || barkod_tipi == "QRCode")
                 {
                     // The width is set again per type. For QR it uses the QR module size,

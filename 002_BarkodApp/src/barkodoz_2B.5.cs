@@ -350,7 +350,8 @@ namespace BarkodApp
 
         /// <summary>
         /// Redraws the preview. barkodimg keeps the last image that could be drawn; the preview
-        /// shows the chosen rotation, barkodimg itself stays unrotated.
+        /// shows the chosen rotation, barkodimg itself stays unrotated. A drawn image enables OK
+        /// again.
         /// </summary>
         private void barkod_degistir(object sender, EventArgs e)
         {
@@ -365,6 +366,7 @@ namespace BarkodApp
             if (img == null)
                 return;
             barkodimg = (Bitmap)img;
+            tamam_btn.Enabled = true;
             Bitmap onizleme = (Bitmap)barkodimg.Clone();
             switch (dondur_list.SelectedIndex)
             {

@@ -1007,8 +1007,9 @@ namespace BarkodApp
                 {
                     string v = barkod_degeri_txt.Text;
                     // A value the Bytescout control rejects is swapped for the fixed placeholder,
-                    // so the control always holds some value. Any exception from the assignment is
-                    // swallowed, and the old value then stays in place.
+                    // so the control always holds some value; the check below then rejects the
+                    // typed text. Any exception from the assignment is swallowed, and the old value
+                    // then stays in place.
                     if (barkode.ValueIsValid(v))
                     {
                         barkode.Value = v;
@@ -1031,13 +1032,12 @@ namespace BarkodApp
                 Bitmap datamatrix_bitmap = ID_barkod.BMPPicture;
                 return datamatrix_bitmap;
             }
-            else if (barkod.IsCodeValid
-                || barkode.ValueIsValid(barkod_degeri_txt.Text)
-                )
+            else if (cmbBarcodeName.SelectedItem.ToString() == "GS2-Datamatrix" || cmbBarcodeName.SelectedItem.ToString() == "QRCode"
+                ? barkode.ValueIsValid(barkod_degeri_txt.Text)
+                : barkod.IsCodeValid)
             {
-                // Validity is accepted when either library accepts the typed text. Because of
-                // that, the branch chosen below can render with a control that itself rejected the
-                // value.
+                // The typed text is checked by the library that renders the chosen symbology:
+                // Bytescout for GS2-Datamatrix and QRCode, Neodynamic for the others.
                 if (cmbBarcodeName.SelectedItem.ToString() == "GS2-Datamatrix" || cmbBarcodeName.SelectedItem.ToString() == "QRCode")
                 {
                     // The bar height and narrow width are set again just before rendering, so each
@@ -1064,8 +1064,8 @@ namespace BarkodApp
             }
             else
             {
-                // When neither library accepts the value, the method shows the warning and returns
-                // null, so every caller has to check for null before using the result.
+                // When the rendering library rejects the value, the method shows the warning and
+                // returns null, so every caller has to check for null before using the result.
                 MessageBox.Show(uyari_barkod_uygun_degil);
                 return null;
             }

@@ -148,23 +148,51 @@ namespace Tests.BarkodApp
 		}
 
 		[Fact]
-		public void LettersForEan13_ShowTheWarning_AndSaveNothing()
+		public void LettersForEan13_ShowTheWarning_AndKeepTheDialogOpenUntilTheValueIsValid()
 		{
 			Run(string.Format(NewDialog, "en-US"), f =>
 			{
 				C<TextBox>(f, "barkod_degeri_txt").Text = "ABCDEFGHIJKL";
 				Assert.True(C<Label>(f, "hata_lbl").Visible);
 				Ok(f);
+				Assert.True(((barkodoz_1B)f).isCancelTrue);
+				Assert.False(C<Button>(f, "tamam_btn").Enabled);
+				C<TextBox>(f, "barkod_degeri_txt").Text = "869123456789";
+				Ok(f);
 			});
-			Assert.Contains("The barcode value is not valid for this symbology.", messages.First());
-			Assert.Equal("", Result().GetAttribute("Barkod"));
+			Assert.Contains("The barcode value is not valid for this symbology.", messages.Single());
+			Assert.Equal("8691234567890", Decode(Image_(Result().GetAttribute("Barkod"))));
 		}
 
 		[Fact]
 		public void BarcodeLargerThanTheDesignArea_ShowsTheWarning()
 		{
-			Run(string.Format(NewDialog, "en-US").Replace("DesignAreaHeight=\"1\"", "DesignAreaHeight=\"0\""), Ok);
-			Assert.Contains("The barcode is larger than the design area.", messages.First());
+			Run(string.Format(NewDialog, "en-US").Replace("DesignAreaHeight=\"1\"", "DesignAreaHeight=\"0\""), f =>
+			{
+				Ok(f);
+				Assert.True(((barkodoz_1B)f).isCancelTrue);
+				C<Button>(f, "iptal_btn").PerformClick();
+			});
+			Assert.Contains("The barcode is larger than the design area.", messages.Single());
+			Assert.Equal("", Result().GetAttribute("Barkod"));
+		}
+
+		[Fact]
+		public void ValueAndText_KeepANumberBeforeAParenthesis_AndPartialNumbersKeepTheLastValues()
+		{
+			Run(string.Format(NewDialog, "en-US"), f =>
+			{
+				C<ComboBox>(f, "cmbBarcodeName").SelectedItem = "Code 128";
+				C<TextBox>(f, "barkod_degeri_txt").Text = "BOX 12) A";
+				C<TextBox>(f, "text_txt").Text = "LOT 01) B";
+				C<TextBox>(f, "txtPositionX").Text = "-";
+				C<TextBox>(f, "txtWidth").Text = "2.5";
+				Ok(f);
+			});
+			var p = Result();
+			string[] fields = p.GetAttribute("BarkodText").Split('~');
+			Assert.Equal(new[] { "BOX 12) A", "LOT 01) B", "BelowCenter" }, new[] { fields[1], fields[33], fields[13] });
+			Assert.Equal("1.5", p.GetAttribute("PositionX"));
 		}
 
 		[Fact]

@@ -169,6 +169,38 @@ namespace Tests.BarkodApp
 		}
 
 		[Fact]
+		public void Rejected_value_keeps_the_dialog_open_until_a_valid_one_is_typed()
+		{
+			Run(NewDialog, f =>
+			{
+				// GS2-Datamatrix is drawn by the Bytescout control in 16x48 modules, which this value does not fit.
+				C<ComboBox>(f, "cmbBarcodeName").SelectedItem = "GS2-Datamatrix";
+				C<TextBox>(f, "barkod_degeri_txt").Text = string.Concat(Enumerable.Repeat("Hello, world! ", 5));
+				C<Button>(f, "tamam_btn").PerformClick();
+				Assert.True(((barkodoz_2B)f).isCancelTrue);
+				C<TextBox>(f, "barkod_degeri_txt").Text = "HELLO 2D";
+				C<Button>(f, "tamam_btn").PerformClick();
+			});
+
+			Assert.NotEmpty(messages);
+			Assert.All(messages, m => Assert.Contains("The barcode value is not valid for this symbology.", m));
+			Assert.Equal("HELLO 2D", Decode(Image(Result(), "Barkod"), BarcodeFormat.DATA_MATRIX));
+		}
+
+		[Fact]
+		public void Non_numbers_in_the_position_and_size_boxes_keep_the_last_values()
+		{
+			Run(NewDialog, f =>
+			{
+				C<TextBox>(f, "txtPositionY").Text = "abc";
+				C<TextBox>(f, "txtWidth").Text = "1.5";
+				C<TextBox>(f, "txtHeight").Text = "-";
+				C<Button>(f, "tamam_btn").PerformClick();
+			});
+			Assert.Equal(new[] { "1.5", "2" }, new[] { "PositionX", "PositionY" }.Select(Result().GetAttribute));
+		}
+
+		[Fact]
 		public void Type3_renders_the_saved_string()
 		{
 			Run("<Parameter Type=\"3\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"two\" Rotate=\"yok\" BarkodText=\"QRCode~HELLO 2D" + Settings + "\"/>");
@@ -181,6 +213,12 @@ namespace Tests.BarkodApp
 			// Ten characters do not fit the 10x10 Data Matrix chosen.
 			Run("<Parameter Type=\"3\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"two\" Rotate=\"yok\" BarkodText=\"DataMatrix~ABCDEFGHIJ"
 				+ Settings.Replace("sabit~Auto", "sabit~C10X10") + "\"/>");
+			Assert.Contains("The barcode value is not valid for this symbology.", messages[0]);
+			Assert.False(Result().HasAttribute("Img"));
+
+			// GS2-Datamatrix is drawn by the Bytescout control, which takes only (AI)data values.
+			messages.Clear();
+			Run("<Parameter Type=\"3\" Language=\"en-US\" TemplateType=\"rox\" oneOrtwo=\"two\" Rotate=\"yok\" BarkodText=\"GS2-Datamatrix~HELLO" + Settings + "\"/>");
 			Assert.Contains("The barcode value is not valid for this symbology.", messages[0]);
 			Assert.False(Result().HasAttribute("Img"));
 		}
