@@ -162,6 +162,7 @@ SegmentCount34 = "34) Segment Count";
 			eanupc_supplement_code_lbl.Enabled = false;
 			eanupc_supplement_code_txt.Enabled = false;
 			barkod_degeri_txt.ReadOnly=false;
+			gs1_grpbx_new.Enabled=false;
 
 			// SelectedItem is null if nothing is selected, and ToString would then throw. Each
 			// case label must match the combo item text exactly, character for character. Renaming
@@ -388,8 +389,7 @@ SegmentCount34 = "34) Segment Count";
 					cmbBarcodeProperties.Items.Add(TelepenEncoding30);
 					// ReadOnly is already cleared before the switch, so this repeats that state.
 					barkod_degeri_txt.ReadOnly=false;
-					// Only the GS1 cases change gs1_grpbx_new. Every other symbology leaves the
-					// group box enabled or disabled as it was for the previous choice.
+					// gs1_grpbx_new is disabled before the switch; only the GS1 cases enable it.
 					gs1_grpbx_new.Enabled=true;
 					break;
 				case "GS1-Databar Omnidirectional" :

@@ -327,8 +327,9 @@ namespace BarkodApp
                     // AutoCrop throws InvalidOperationException for images that are not 32 bits
                     // per pixel, and that exception is not caught here. It returns null when every
                     // pixel matches the surround colour, so the cast then yields null.
-                    bmp = (Bitmap)AutoCrop(bmp);
-                    return bmp;
+                    Bitmap kirpilmis = (Bitmap)AutoCrop(bmp);
+                    bmp.Dispose();
+                    return kirpilmis;
                 }
                 catch (System.ArgumentException)
                 {

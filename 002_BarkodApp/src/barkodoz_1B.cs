@@ -488,6 +488,7 @@ namespace BarkodApp
 					isMergeField = true;
 				}
 			}
+			mergeFieldForm.Dispose();
 		}
 
 		private void numerik_sayac_gbox_VisibleChanged(object sender, EventArgs e)

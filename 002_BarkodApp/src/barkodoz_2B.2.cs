@@ -162,6 +162,7 @@ namespace BarkodApp
                 mergeFieldItems = mrgf.mergeFieldItems;
                 isMergeField = true;
             }
+            mrgf.Dispose();
         }
 
         private void chkMirror_CheckedChanged(object sender, EventArgs e)

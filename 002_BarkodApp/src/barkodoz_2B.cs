@@ -9,6 +9,9 @@ namespace BarkodApp
 {
     public partial class barkodoz_2B : Form
     {
+        // The Bytescout caption font, made once for the dialog instead of at every redraw.
+        private readonly Font baslik_yazi_tipi = new Font("Arial", 12, FontStyle.Regular);
+
         /// <summary>
         /// Builds the barcode image from the form's current labels and returns it, or returns null
         /// after a warning when the value is invalid. Every call sets the properties of the shared
@@ -897,7 +900,7 @@ namespace BarkodApp
 
                 barkode.DrawCaption = true;
                 barkode.CaptionPosition = Bytescout.BarCode.CaptionPosition.BelowBars;
-                barkode.CaptionFont = new Font("Arial", 12, FontStyle.Regular);
+                barkode.CaptionFont = baslik_yazi_tipi;
 
 
                 // The colours must be set again here because barkode is a separate control from
