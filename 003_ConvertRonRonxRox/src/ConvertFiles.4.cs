@@ -138,10 +138,13 @@ namespace ConvertRonRonxRox
                     }
                     XmlNodeList childrent = children;
                     // The font fields are read outside every try block. Each object type's record
-                    // then reuses them, either at its end or never.
-                    string ftname = childrent[font_id]["Name"].InnerText;
-                    string ftsize = childrent[font_id]["Size"].InnerText;
-                    string ftstyle = childrent[font_id]["Style"].InnerText;
+                    // then reuses them, either at its end or never. An object with no Font child,
+                    // such as a logo or a shape, takes Arial 30 Regular, the font the other
+                    // converters give it.
+                    XmlNode ftnode = listbody[i]["Font"] == null ? null : childrent[font_id];
+                    string ftname = ftnode == null ? "Arial" : ftnode["Name"].InnerText;
+                    string ftsize = ftnode == null ? "30" : ftnode["Size"].InnerText;
+                    string ftstyle = ftnode == null ? "Regular" : ftnode["Style"].InnerText;
                     // Objects are dispatched on the first four characters of their Name. A name
                     // such as "2dbarcode1" lands in "2dba", and "richtext1" lands in "rich". A
                     // name that matches no case is skipped without being recorded in ozellik_test.
@@ -452,9 +455,11 @@ namespace ConvertRonRonxRox
                 string_bildirim = sifrele(string_bildirim, "DECRYPTION_KEY", true);
 
                 // Dosyaya yazdırılıyor.
-                StreamWriter sw = new StreamWriter(dosya_konumu);
-                sw.Write(string_bildirim);
-                sw.Close();  
+                using (StreamWriter sw = new StreamWriter(dosya_konumu))
+                    sw.Write(string_bildirim);
+                // The objects left out above are named, so the file is not taken as complete.
+                if (ozellik_test != "")
+                    MessageBox.Show(dosya_ismi + "\nNot converted: " + ozellik_test);
             }
         }
     }

@@ -74,7 +74,8 @@ namespace ConvertRonRonxRox
                 string guncel_metin = "";
                 string yazdirirken_hizala = "yok";
                 // Collects the type name of every object whose conversion threw. Those objects are
-                // left out of the output, and the rest of the file is still converted.
+                // left out of the output, the rest of the file is still converted, and the names
+                // are shown once the file is written.
                 string convert_hata = "";
                 // Field separator used between every value of a record. The same character also
                 // closes the whole command string.
@@ -122,12 +123,14 @@ namespace ConvertRonRonxRox
                         if (xmlNode_children[i].Name == "Font") index_font = i;
                     }
                     XmlNodeList xmlNode_anapanels_object_child = xmlNode_children;
-                    // Font lookup happens before the per-type try blocks. A missing font child or
-                    // Name, Size or Style element throws outside them and stops the whole
-                    // conversion.
-                    string object_font = xmlNode_anapanels_object_child[index_font]["Name"].InnerText;
-                    string object_size = xmlNode_anapanels_object_child[index_font]["Size"].InnerText;
-                    string object_style = xmlNode_anapanels_object_child[index_font]["Style"].InnerText;
+                    // Font lookup happens before the per-type try blocks. A missing Name, Size or
+                    // Style element throws outside them and stops the whole conversion. An object
+                    // with no Font child, such as a logo or a shape, takes Arial 30 Regular, the
+                    // font the other converters give it.
+                    XmlNode object_font_node = xmlNode_anapanels_object[xml_node_counter]["Font"] == null ? null : xmlNode_anapanels_object_child[index_font];
+                    string object_font = object_font_node == null ? "Arial" : object_font_node["Name"].InnerText;
+                    string object_size = object_font_node == null ? "30" : object_font_node["Size"].InnerText;
+                    string object_style = object_font_node == null ? "Regular" : object_font_node["Style"].InnerText;
                     // Dispatch is on the first four characters of the object name. A name shorter
                     // than four characters throws here. An unlisted prefix skips the object with
                     // no record and no error entry.
@@ -249,10 +252,14 @@ namespace ConvertRonRonxRox
                                             }
                                             catch
                                             {
-                                                // If even a single digit does not parse, this
-                                                // exception leaves the loop. The whole object is
-                                                // then recorded as a "Text Block" error.
-                                                TempValueInt = Convert.ToInt32(richtext_metin.Substring(TempIndex + 10, 1)) * 3;
+                                                // A size that starts with no digit, such as
+                                                // "medium", is left as it is.
+                                                if (!int.TryParse(richtext_metin.Substring(TempIndex + 10, 1), out TempValueInt))
+                                                {
+                                                    TempCounter = TempIndex + 1;
+                                                    continue;
+                                                }
+                                                TempValueInt *= 3;
                                                 SelectCount = 1;
                                             }
                                         }
@@ -490,9 +497,11 @@ namespace ConvertRonRonxRox
                 tum_komutlar = sifrele(tum_komutlar, "DECRYPTION_KEY", true);
                 // StreamWriter overwrites an existing file at this path. In batch mode the
                 // "Converted" folder must already exist for this call to succeed.
-                StreamWriter w = new StreamWriter(sonuc_dosyaismi);
-                w.Write(tum_komutlar);
-                w.Close();
+                using (StreamWriter w = new StreamWriter(sonuc_dosyaismi))
+                    w.Write(tum_komutlar);
+                // The objects left out above are named, so the file is not taken as complete.
+                if (convert_hata != "")
+                    MessageBox.Show(dosya_ismi + "\nNot converted: " + convert_hata);
             }
         }
 	}

@@ -164,7 +164,14 @@ namespace ConvertRonRonxRox
                                     }
                                     catch
                                     {
-                                        newFontSize = System.Convert.ToInt32(htmlContent.Substring(fontSizeIndex + 10, 1)) * 3;
+                                        // A size that starts with no digit, such as "medium", is
+                                        // left as it is.
+                                        if (!int.TryParse(htmlContent.Substring(fontSizeIndex + 10, 1), out newFontSize))
+                                        {
+                                            startIndex = fontSizeIndex + 1;
+                                            continue;
+                                        }
+                                        newFontSize *= 3;
                                         digitCount = 1;
                                     }
                                 }
@@ -423,7 +430,14 @@ namespace ConvertRonRonxRox
                                     }
                                     catch
                                     {
-                                        newFontSize = System.Convert.ToInt32(htmlContent.Substring(fontSizeIndex + 10, 1)) * 3;
+                                        // A size that starts with no digit, such as "medium", is
+                                        // left as it is.
+                                        if (!int.TryParse(htmlContent.Substring(fontSizeIndex + 10, 1), out newFontSize))
+                                        {
+                                            startIndex = fontSizeIndex + 1;
+                                            continue;
+                                        }
+                                        newFontSize *= 3;
                                         digitCount = 1;
                                     }
                                 }

@@ -20,7 +20,9 @@ namespace Tests.ConvertRonRonxRox
             + "<Font><Name>Arial</Name><Size>36</Size><OriginalSize>12</OriginalSize><Style>Regular</Style></Font></Object>"
             + "<Object><ObjectType>RichText</ObjectType><Name>richtext1</Name><NameID>richtext1</NameID><X>10</X><Y>160</Y><W>300</W><H>60</H><ZIndex>0</ZIndex><Rotate>0</Rotate><Hidden>False</Hidden>"
             + "<Content><ImageData>iVBORw0KGgo=</ImageData><Html>&lt;p&gt;&lt;span style=\"font-family:Arial;font-size:8pt;font-weight:bold;\"&gt;Größe&lt;/span&gt;&lt;/p&gt;</Html></Content>"
-            + "<Font><Name>Arial</Name><Size>24</Size><OriginalSize>8</OriginalSize><Style>Regular</Style></Font></Object><Dates /></Template>";
+            + "<Font><Name>Arial</Name><Size>24</Size><OriginalSize>8</OriginalSize><Style>Regular</Style></Font></Object>"
+            + "<Object><ObjectType>Shape</ObjectType><Name>shape1</Name><NameID>shape1</NameID><X>0</X><Y>0</Y><W>640</W><H>320</H><ZIndex>0</ZIndex><Rotate>0</Rotate><Hidden>False</Hidden>"
+            + "<Content><Source>Internal</Source><ShapeType>Rectangle</ShapeType><LineThickness>3</LineThickness></Content></Object><Dates /></Template>";
         // A RONX/RAN template: rich text from RTF, a shift text, and a counter with no Font whose
         // default elements bring it to ten children.
         const string OldTemplate = "<Template><General><Name>old_53</Name><Width>640</Width><Height>320</Height></General>"
@@ -45,9 +47,21 @@ namespace Tests.ConvertRonRonxRox
             return path;
         }
 
-        static void Run(string mode, string path)
+        // A timer closes any window the conversion shows; the last one's type is returned.
+        static string Run(string mode, string path)
         {
-            using (new ConvertFiles(new[] { mode, path })) { }
+            string seen = null;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
+                    if (f != null) { seen = f.GetType().Name; f.Close(); }
+                };
+                timer.Start();
+                using (new ConvertFiles(new[] { mode, path })) { }
+            }
+            return seen;
         }
 
         static XmlDocument Load(string path)
@@ -147,6 +161,7 @@ namespace Tests.ConvertRonRonxRox
             Assert.Equal("anapanelßlbl_53ß640ß320", records[0]);
             Assert.StartsWith("yazi1ß300ß40ß10ß110ßHELLOß", records[1]);
             Assert.StartsWith("logo12ß300ß60ß10ß160ß", records[2]);
+            Assert.Equal("sekil1ß640ß320ß0ß0ßDikdörtgenß3ßyok", records[3]);
             Assert.Equal("ß", records.Last());
         }
 
@@ -164,9 +179,34 @@ namespace Tests.ConvertRonRonxRox
             Run("RON_ROX", Path.Combine(dir, "lbl_53.ron"));
             XmlDocument rox = Load(Path.Combine(dir, "lbl_53.rox"));
             Assert.Equal("HELLO", Text(rox, "//Object[Name='text1']/Content/Data"));
+            Assert.Equal("3", Text(rox, "//Object[Name='shape1']/Content/LineThickness"));
             string html = Text(rox, "//Object[Name='richtext1']/Content/Html");
             Assert.Contains("Größe", html);
             Assert.Contains("font-size:8pt;", html);
+        }
+
+        [Fact]
+        public void RichTextSizeGivenAsAWord_IsKept()
+        {
+            string rox = Write("word_53.rox", Rox.Replace("font-size:8pt;", "font-size:medium;"));
+            Run("ROX_RONX", rox);
+            Run("ROX_RAN", rox);
+            Run("ROX_RONv6", rox);
+
+            Assert.Contains("Gr\\u246?\\u223?e", Text(Load(Path.Combine(dir, "word_53.ronx")), "//Object[Name='richtext1']/Content/RtfData"));
+            Assert.Contains("Gr\\u246?\\u223?e", Text(Load(Path.Combine(dir, "word_53.ran")), "//Object[Name='richtext1']/Content/RtfData"));
+            Assert.Contains(Records(Path.Combine(dir, "word_53.ron")), r => r.StartsWith("metin1ß"));
+        }
+
+        [Fact]
+        public void RoxToRon_ShowsTheObjectsLeftOut()
+        {
+            string rox = Write("bad_53.rox", Rox.Replace("<Data>HELLO</Data>", ""));
+            foreach (string mode in new[] { "ROX_RONv4_5", "ROX_RONv6" })
+            {
+                Assert.Equal("MessageBoxForm", Run(mode, rox));
+                Assert.DoesNotContain(Records(Path.Combine(dir, "bad_53.ron")), r => r.StartsWith("yazi1ß"));
+            }
         }
 
         [Fact]
