@@ -274,13 +274,14 @@ namespace ConvertRonRonxRox
                       // "font-size:12pt;". The division is integer division after rounding, so 50
                       // becomes 12 as well.
                       float cik1 = Convert.ToSingle(str.Substring(farkIndex1 + 10, cikti2).Replace(',', '.'), cinfo);
-                      // When parsing fails, the catch leaves boyut and intBoyut at their previous
-                      // values. Before any successful parse, one character is replaced with "0pt".
                       intBoyut = Convert.ToInt32(cik1) / 4;
                       boyut = cikti2;
                     }
                     catch (Exception)
                     {
+                      // A value that cannot be parsed is left as it is.
+                      startIndexOfPTag = farkIndex1 + 1;
+                      continue;
                     }
                     // boyut characters are removed and the new number plus "pt" is inserted at the
                     // same spot. The length is then re-read because the string has changed.

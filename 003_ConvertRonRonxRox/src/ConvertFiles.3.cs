@@ -250,9 +250,7 @@ namespace ConvertRonRonxRox
                                 // for Substring and Remove.
                                 int lastIndex = replacedSourceHtml.IndexOf(";", index2 + 10, Math.Min(20, replacedSourceHtml.Length - index2 - 10));
                                 lastIndex = lastIndex - (index2 + 10);
-                                // When the value cannot be parsed, newSize and lengthToRemove keep
-                                // what they held from the previous match. For the first match that
-                                // is 0 and 1, so one character is swapped for "0pt".
+                                // A value that cannot be parsed is left as it is.
                                 try
                                 {
                                     // replace font size to new size.
@@ -261,6 +259,7 @@ namespace ConvertRonRonxRox
                                 }
                                 catch (Exception)
                                 {
+                                    continue;
                                 }
                                 // Removes the old value and inserts the new one at the same
                                 // offset, leaving the "font-size:" marker and the ';' in place.

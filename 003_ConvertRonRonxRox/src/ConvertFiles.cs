@@ -833,10 +833,7 @@ namespace ConvertRonRonxRox
                                             break;
                                         }
                                         int num9 = str8.IndexOf(";", num6 + 10, Math.Min(20, str8.Length - num6 - 10)) - (num6 + 10);
-                                        // If the value cannot be parsed, the exception is
-                                        // swallowed. The previous width and value are then reused,
-                                        // starting at width 1 and value 0, so the replacement
-                                        // still happens with those earlier numbers.
+                                        // A value that cannot be parsed is left as it is.
                                         try
                                         {
                                             num8 = Convert.ToInt32(Convert.ToSingle(str8.Substring(num6 + 10, num9).Replace(',', '.'), culture)) / 4;
@@ -844,6 +841,8 @@ namespace ConvertRonRonxRox
                                         }
                                         catch (Exception)
                                         {
+                                            startIndex = num6 + 1;
+                                            continue;
                                         }
                                         str9 = str8.Remove(num6 + 10, num7);
                                         str9 = str9.Insert(num6 + 10, num8.ToString() + "pt");
@@ -867,10 +866,9 @@ namespace ConvertRonRonxRox
                                     while (num10 < strArray8.Length)
                                     {
                                         string str11 = strArray8[num10];
-                                        // This uses integer division on Convert.ToInt32, so here
-                                        // the size must be a whole number with no decimal part,
-                                        // unlike the OriginalSize parsing.
-                                        str10 = str10 + "<p style=\" margin-top:0px; margin-bottom:0px; margin-left:0px; margin-right:0px; -qt-block-indent:0; text-indent:0px;\"><span style=\" font-family:'" + strArray6[9] + "'; font-size:" + (Convert.ToInt32(strArray6[10]) / 3).ToString() + "pt;\">" + str11 + "</span></p>";
+                                        // The size is read like OriginalSize below, rounded to a
+                                        // whole number, and then divided by 3 as an integer.
+                                        str10 = str10 + "<p style=\" margin-top:0px; margin-bottom:0px; margin-left:0px; margin-right:0px; -qt-block-indent:0; text-indent:0px;\"><span style=\" font-family:'" + strArray6[9] + "'; font-size:" + (Convert.ToInt32(Convert.ToSingle(strArray6[10].Replace(',', '.'), culture)) / 3).ToString() + "pt;\">" + str11 + "</span></p>";
                                         num10++;
                                     }
                                     str10 = str10 + "</body></html>";

@@ -84,6 +84,7 @@ namespace Tests.ConvertRonRonxRox
             string plain = string.Join("\a", "anapanelßt_32ß400ß240",
                 "yazi1ß200ß40ß10ß10ßHELLOß200ß40ßyokßArialß30ßRegular",
                 "metin1ß300ß60ß10ß160ß{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}\\f0\\fs48 Rich\\par}ß300ß60ßyokßArialß24ßRegularßiVBORw0KGgo=",
+                "metin2ß300ß60ß10ß230ßline one~line twoß300ß60ßyokßArialß24.75ßRegular",
                 "b2b1ß100ß100ß300ß10ßQRCodeßDATAß0.02ß0.4ß3ß2ß2ß2ßyokßArialß30ßRegular",
                 "ß");
             Run("RON_ROX", Write("t_32.ron", ConvertFiles.sifrele(plain, Key, true)));
@@ -95,6 +96,7 @@ namespace Tests.ConvertRonRonxRox
             string html = Text(rox, "//Object[Name='richtext1']/Content/Html");
             Assert.Contains("Rich", html);
             Assert.Contains("font-size:8pt;", html);
+            Assert.Contains("font-size:8pt;\">line two<", Text(rox, "//Object[Name='richtext2']/Content/Html"));
             Assert.Equal("0.02", Text(rox, "//Object[Name='2dbarcode1']/Content/BarWidth"));
             Assert.Equal("0.4", Text(rox, "//Object[Name='2dbarcode1']/Content/BarHeight"));
             Assert.Equal("ronV6", File.ReadAllText(Path.Combine(Application.StartupPath, "ver.txt")));
