@@ -34,9 +34,9 @@ namespace ConvertRonRonxRox
         // Only the text before the first dot counts as the base name. For "label_53.ronx" the base
         // is "label_53".
         dosya_adi_uzantisiz = dosya_txt.Split('.');                
-        // The width suffix sets sablon_genisligi. It also renames the last path element to base +
-        // ".rox", and that name is used only when the output goes to the Converted folder. A base
-        // with none of these suffixes keeps its original name and extension.
+        // The width suffix sets sablon_genisligi. The last path element is renamed to base +
+        // ".rox" with or without a suffix, and that name is used only when the output goes to the
+        // Converted folder.
         if (dosya_adi_uzantisiz[0].EndsWith("_32"))
         {
           dosya_adi[dosya_adi.Length - 1] = dosya_adi_uzantisiz[0] + ".rox";
@@ -56,6 +56,10 @@ namespace ConvertRonRonxRox
         {
           dosya_adi[dosya_adi.Length - 1] = dosya_adi_uzantisiz[0] + ".rox";          
           sablon_genisligi = "_128";
+        }
+        else
+        {
+          dosya_adi[dosya_adi.Length - 1] = dosya_adi_uzantisiz[0] + ".rox";
         }
 
         // The last four characters of the input name are replaced with "rox". For "C:\t\a.RONX"

@@ -48,15 +48,17 @@ namespace ConvertRonRonxRox
                     tKlasorHierarchy[tKlasorHierarchy.Length - 1] = yeni_dosya_ismi[0] + ".rox";
                     sablon_genisligi = "_128";
                 }
-                // Builds the output path by cutting the last three characters of the input path
-                // and adding "rox". For example "C:\t\a.ron" becomes "C:\t\a.rox". The conversion
-                // result is written over any file already at that path.
-                string sFilenameToKeep = dosya_ismi.Trim().Remove(dosya_ismi.Length - 3);
-                sFilenameToKeep += "rox";
+                else
+                {
+                    tKlasorHierarchy[tKlasorHierarchy.Length - 1] = yeni_dosya_ismi[0] + ".rox";
+                }
+                // Builds the output path by changing the extension of the input path to "rox",
+                // whatever its length. For example "C:\t\a.ran" and "C:\t\a.ronx" both become
+                // "C:\t\a.rox". The conversion result is written over any file already at that path.
+                string sFilenameToKeep = System.IO.Path.ChangeExtension(dosya_ismi.Trim(), "rox");
                 // For batch runs the output goes into a "Converted" subfolder next to the source.
-                // The file name comes from the last path segment, which was renamed to ".rox" only
-                // when the stem ended in _32, _53, _107 or _128. For example "C:\t\a_32.ronx"
-                // becomes "C:\t\Converted\a_32.rox".
+                // The file name comes from the last path segment, which was renamed to ".rox"
+                // above. For example "C:\t\a_32.ronx" becomes "C:\t\Converted\a_32.rox".
                 if (tum_dosyalar_donusecekmi)
                 {
                     sFilenameToKeep = "";

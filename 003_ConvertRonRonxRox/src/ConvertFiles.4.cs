@@ -32,9 +32,8 @@ namespace ConvertRonRonxRox
                 string[] donusen_dosya_noktali = donusen_strss.Split('.');
 
                 // Only the part before the first dot is tested, so "lbl_32.v2.rox" is checked as
-                // "lbl_32". A matching suffix also renames the last path segment to that part plus
-                // ".ron". A name without one of these suffixes keeps its original file name,
-                // extension included.
+                // "lbl_32". The last path segment is renamed to that part plus ".ron", with or
+                // without a matching suffix.
                 if (donusen_dosya_noktali[0].EndsWith("_32"))
                 {
                     donusen_dosya_virgullu[donusen_dosya_virgullu.Length - 1] = donusen_dosya_noktali[0] + ".ron";
@@ -54,6 +53,10 @@ namespace ConvertRonRonxRox
                 {
                     donusen_dosya_virgullu[donusen_dosya_virgullu.Length - 1] = donusen_dosya_noktali[0] + ".ron";
                     sablon_genisligi = "_128";
+                }
+                else
+                {
+                    donusen_dosya_virgullu[donusen_dosya_virgullu.Length - 1] = donusen_dosya_noktali[0] + ".ron";
                 }
 
                 // The last three characters are swapped for "ron". For example, "C:\a\lbl_32.rox"

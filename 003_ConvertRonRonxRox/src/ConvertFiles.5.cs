@@ -24,10 +24,9 @@ namespace ConvertRonRonxRox
                 // is renamed below, and the folder parts are reused to build the batch-mode path.
                 string[] splited_dosya_ismi = guncel_dosya_ismi.Split('\\');
                 string[] splited_son_parca = splited_dosya_ismi[splited_dosya_ismi.Length - 1].Split('.');
-                // Only these four suffixes rename the last part to ".ron" and set
-                // sablon_genisligi. For any other name the last part keeps its original extension,
-                // and sablon_genisligi keeps whatever value it already had. Only the text before
-                // the first dot is tested, so "lbl_53.v2.rox" matches "_53".
+                // Only these four suffixes set sablon_genisligi. For any other name it keeps
+                // whatever value it already had. Every name has its last part renamed to ".ron".
+                // Only the text before the first dot is tested, so "lbl_53.v2.rox" matches "_53".
                 if (splited_son_parca[0].EndsWith("_32"))
                 {
                     splited_dosya_ismi[splited_dosya_ismi.Length - 1] = splited_son_parca[0] + ".ron";
@@ -48,14 +47,17 @@ namespace ConvertRonRonxRox
                     splited_dosya_ismi[splited_dosya_ismi.Length - 1] = splited_son_parca[0] + ".ron";
                     sablon_genisligi = "_128";
                 }
+                else
+                {
+                    splited_dosya_ismi[splited_dosya_ismi.Length - 1] = splited_son_parca[0] + ".ron";
+                }
                 // Single-file output drops the last three characters and appends "ron". For
                 // example, "C:\\t\\lbl.rox" becomes "C:\\t\\lbl.ron".
                 string sonuc_dosyaismi = dosya_ismi.Trim().Remove(dosya_ismi.Length - 3);
                 sonuc_dosyaismi += "ron";
                 // In batch mode the folder parts are rejoined with '\\' and "Converted\\" is added
                 // before the file name. For example, "C:\\t\\lbl_53.rox" becomes
-                // "C:\\t\\Converted\\lbl_53.ron". A name without a matched suffix keeps its own
-                // extension here.
+                // "C:\\t\\Converted\\lbl_53.ron".
                 if (tum_dosyalar_donusecekmi == true)
                 {
                     sonuc_dosyaismi = "";

@@ -38,6 +38,10 @@ namespace ConvertRonRonxRox
                     dosya[dosya.Length - 1] = dosya_adi[0] + ".ronx";
                     sablon_genisligi = "_128";
                 }
+                else
+                {
+                    dosya[dosya.Length - 1] = dosya_adi[0] + ".ronx";
+                }
                 string newfilename = dosya_ismi.Trim().Remove(dosya_ismi.Length - 3);
                 newfilename += "ronx";
 
@@ -303,6 +307,10 @@ namespace ConvertRonRonxRox
                 {
                     dosya[dosya.Length - 1] = dosya_adi[0] + ".ran";
                     sablon_genisligi = "_128";
+                }
+                else
+                {
+                    dosya[dosya.Length - 1] = dosya_adi[0] + ".ran";
                 }
                 string newfilename = dosya_ismi.Trim().Remove(dosya_ismi.Length - 3);
                 newfilename += "ran";

@@ -76,10 +76,10 @@ namespace ConvertRonRonxRox
                 // the rest rebuild the folder in batch mode.
                 string[] strArray = dosya_ismi.Split(new char[] { '\\' });
                 string[] strArray2 = strArray[strArray.Length - 1].Split(new char[] { '.' });
-                // The width suffix on the base name decides MachineType below. It also renames the
-                // last path segment to "<base>.rox", which is used as the batch-mode file name and
-                // as the template Name. Without a matching suffix, the segment keeps its original
-                // extension, and sablon_genisligi keeps whatever value it held before this call.
+                // The width suffix on the base name decides MachineType below. The last path
+                // segment is renamed to "<base>.rox", which is used as the batch-mode file name and
+                // as the template Name. Without a matching suffix, sablon_genisligi keeps whatever
+                // value it held before this call.
                 if (strArray2[0].EndsWith("_32"))
                 {
                     strArray[strArray.Length - 1] = strArray2[0] + ".rox";
@@ -99,6 +99,10 @@ namespace ConvertRonRonxRox
                 {
                     strArray[strArray.Length - 1] = strArray2[0] + ".rox";
                     sablon_genisligi = "_128";
+                }
+                else
+                {
+                    strArray[strArray.Length - 1] = strArray2[0] + ".rox";
                 }
                 // The last three characters are dropped and replaced, so a three-letter extension
                 // is assumed. For example, "C:\t\lbl_32.ron" becomes "C:\t\lbl_32.rox".

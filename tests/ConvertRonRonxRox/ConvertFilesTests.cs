@@ -129,6 +129,9 @@ namespace Tests.ConvertRonRonxRox
             Assert.Equal("0", counter["ZIndex"].InnerXml);
             Assert.Equal("Arial", counter["Font"]["Name"].InnerText);
             Assert.Equal("ZZZ", counter["Content"]["AlphaEnd"].InnerText);
+
+            Run("RAN_ROX", Write("old_32.ronx", OldTemplate.Replace("HTML", "")));
+            Assert.True(File.Exists(Path.Combine(dir, "old_32.rox")));
         }
 
         [Fact]
@@ -219,7 +222,7 @@ namespace Tests.ConvertRonRonxRox
             Write("old_53.ronx", OldTemplate.Replace("HTML", ""));
             Run("ROX_RONX", dir);
 
-            Assert.Equal(new[] { "a_53.ronx", "b.rox" },
+            Assert.Equal(new[] { "a_53.ronx", "b.ronx" },
                 Directory.GetFiles(Path.Combine(dir, "Converted")).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal("richtext1", Text(Load(Path.Combine(dir, "Converted", "a_53.ronx")), "//Object[2]/Name"));
             Assert.Equal(3, Directory.GetFiles(dir).Length);
