@@ -111,6 +111,22 @@ namespace Tests.Networkmodule
             return seen;
         }
 
+        // Opens the form, connects it to a bare listener on a free loopback port and runs test with a
+        // send that writes text to the form over the accepted connection.
+        void WithListener(Action<Action<string>> test)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Open();
+                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var client = listener.AcceptTcpClient())
+                    test(text => { var data = Encoding.ASCII.GetBytes(text); client.GetStream().Write(data, 0, data.Length); });
+            }
+            finally { listener.Stop(); }
+        }
+
         void Preload(bool load)
         {
             machine.Answer("~SPLTDS{" + Template + "}^");
@@ -230,28 +246,19 @@ namespace Tests.Networkmodule
         [Fact]
         public void Send_csv_enables_the_form_again_when_the_machine_rejects_it_or_the_link_is_closed()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
+            WithListener(send =>
             {
-                Open();
-                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
-                using (var client = listener.AcceptTcpClient())
-                {
-                    string csv = Path.Combine(dir, "urunler.csv");
-                    File.WriteAllText(csv, "kod;ad\n1;Elma\n");
-                    WithDialog(csv, () => Click("database_dosyasi_gonder_btn"));
-                    Assert.False(form.Enabled);
-                    var data = Encoding.ASCII.GetBytes("~SPGRES{SPLCDF|ERROR}^");
-                    client.GetStream().Write(data, 0, data.Length);
-                    Assert.True(WaitFor(() => form.Enabled), Result);
-                    Assert.StartsWith("ERROR. Data File couldn't create", Result);
-                    typeof(NetworkForm).GetMethod("baglantiyi_sonlandir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                    Assert.Contains("MessageBox", WithDialog(csv, () => Click("database_dosyasi_gonder_btn")));
-                    Assert.True(form.Enabled);
-                }
-            }
-            finally { listener.Stop(); }
+                string csv = Path.Combine(dir, "urunler.csv");
+                File.WriteAllText(csv, "kod;ad\n1;Elma\n");
+                WithDialog(csv, () => Click("database_dosyasi_gonder_btn"));
+                Assert.False(form.Enabled);
+                send("~SPGRES{SPLCDF|ERROR}^");
+                Assert.True(WaitFor(() => form.Enabled), Result);
+                Assert.StartsWith("ERROR. Data File couldn't create", Result);
+                typeof(NetworkForm).GetMethod("baglantiyi_sonlandir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Contains("MessageBox", WithDialog(csv, () => Click("database_dosyasi_gonder_btn")));
+                Assert.True(form.Enabled);
+            });
         }
 
         [Fact]
@@ -352,69 +359,41 @@ namespace Tests.Networkmodule
         [InlineData("~SPGRES{SPGGRR|55}^", "Remaining Ribbon Percentage: 55")]
         public void Reply_parser_shows_each_result(string reply, string shown)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
+            WithListener(send =>
             {
-                Open();
-                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
-                using (var client = listener.AcceptTcpClient())
-                {
-                    var data = Encoding.ASCII.GetBytes("~SPEVNT{a message that is no reply is ignored}^");
-                    client.GetStream().Write(data, 0, data.Length);
-                    Thread.Sleep(150);
-                    data = Encoding.ASCII.GetBytes(reply);
-                    client.GetStream().Write(data, 0, data.Length);
-                    Assert.True(WaitFor(() => Result.Length > 0), "no reply shown");
-                    Assert.Matches("^" + System.Text.RegularExpressions.Regex.Escape(shown) + @"\s*  \[\d\d:\d\d:\d\d\]$", Result);
-                }
-            }
-            finally { listener.Stop(); }
+                send("~SPEVNT{a message that is no reply is ignored}^");
+                Thread.Sleep(150);
+                send(reply);
+                Assert.True(WaitFor(() => Result.Length > 0), "no reply shown");
+                Assert.Matches("^" + System.Text.RegularExpressions.Regex.Escape(shown) + @"\s*  \[\d\d:\d\d:\d\d\]$", Result);
+            });
         }
 
         [Fact]
         public void Reply_parser_fills_the_template_list_from_names_joined_by_lt()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
+            WithListener(send =>
             {
-                Open();
-                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
-                using (var client = listener.AcceptTcpClient())
-                {
-                    var data = Encoding.ASCII.GetBytes("~SPGRES{SPLGST|a_53<b_32<c}^");
-                    client.GetStream().Write(data, 0, data.Length);
-                    Assert.True(WaitFor(() => Items("makine_sablonlari_list").Length == 3));
-                    Assert.Equal(new[] { "a_53", "b_32", "c" }, Items("makine_sablonlari_list"));
-                }
-            }
-            finally { listener.Stop(); }
+                send("~SPGRES{SPLGST|a_53<b_32<c}^");
+                Assert.True(WaitFor(() => Items("makine_sablonlari_list").Length == 3));
+                Assert.Equal(new[] { "a_53", "b_32", "c" }, Items("makine_sablonlari_list"));
+            });
         }
 
         [Fact]
         public void Reply_parser_takes_replies_cut_or_joined_and_outlives_a_short_one()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
+            WithListener(send =>
             {
-                Open();
-                Connect(((IPEndPoint)listener.LocalEndpoint).Port);
-                using (var client = listener.AcceptTcpClient())
+                foreach (string part in new[] { "~SPGRES{X}^", "~SPGRES{SPLGST|a<b}^~SPGRES{SPLG", "SD|x.csv}^" })
                 {
-                    foreach (string part in new[] { "~SPGRES{X}^", "~SPGRES{SPLGST|a<b}^~SPGRES{SPLG", "SD|x.csv}^" })
-                    {
-                        var data = Encoding.ASCII.GetBytes(part);
-                        client.GetStream().Write(data, 0, data.Length);
-                        Thread.Sleep(150);
-                    }
-                    Assert.True(WaitFor(() => Items("data_dosyalari_list").Length == 1), Result);
-                    Assert.Equal(new[] { "a", "b" }, Items("makine_sablonlari_list"));
-                    Assert.Equal(new[] { "x.csv" }, Items("data_dosyalari_list"));
+                    send(part);
+                    Thread.Sleep(150);
                 }
-            }
-            finally { listener.Stop(); }
+                Assert.True(WaitFor(() => Items("data_dosyalari_list").Length == 1), Result);
+                Assert.Equal(new[] { "a", "b" }, Items("makine_sablonlari_list"));
+                Assert.Equal(new[] { "x.csv" }, Items("data_dosyalari_list"));
+            });
         }
     }
 }
