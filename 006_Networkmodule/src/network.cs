@@ -421,16 +421,7 @@ namespace Networkmodule
                     // socket error ends it the same way through the catch.
                     if (recv == 0) return;
                     gelen += Encoding.ASCII.GetString(recv_bytes, 0, recv);
-                    // Each whole reply, up to and including its '^', is cut off the front and
-                    // shown. Controls may only be touched on the UI thread, so the display is
-                    // marshalled there with Invoke.
-                    int son;
-                    while ((son = gelen.IndexOf('^')) >= 0)
-                    {
-                        gelen_veri = gelen.Substring(0, son + 1);
-                        gelen = gelen.Substring(son + 1);
-                        this.Invoke(new tcp_dlg(gelen_veri_goster));
-                    }
+                    yanitlari_goster(ref gelen);
                 }
                 catch (Exception)
                 {
@@ -444,15 +435,24 @@ namespace Networkmodule
         /// </summary>
         private void seriport_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Serial data can arrive in pieces, so chunks are collected in govdem. Each whole
-            // reply, up to and including '^', the reply terminator, is then passed on and cut
-            // off the front of the buffer.
+            // Serial data can arrive in pieces, so chunks are collected in govdem.
             govdem += seriport.ReadExisting();
+            yanitlari_goster(ref govdem);
+        }
+
+        /// <summary>
+        /// Both receive paths call this with the text gathered so far. Each whole reply, up to
+        /// and including '^', the reply terminator, is cut off the front of tampon and shown;
+        /// a partial reply stays for the next call. Controls may only be touched on the UI
+        /// thread, so the display is marshalled there with Invoke.
+        /// </summary>
+        private void yanitlari_goster(ref string tampon)
+        {
             int son;
-            while ((son = govdem.IndexOf('^')) >= 0)
+            while ((son = tampon.IndexOf('^')) >= 0)
             {
-                gelen_veri = govdem.Substring(0, son + 1);
-                govdem = govdem.Substring(son + 1);
+                gelen_veri = tampon.Substring(0, son + 1);
+                tampon = tampon.Substring(son + 1);
                 this.Invoke(new tcp_dlg(gelen_veri_goster));
             }
         }

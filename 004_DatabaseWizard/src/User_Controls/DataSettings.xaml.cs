@@ -319,20 +319,7 @@ namespace DatabaseWizard.User_Controls
                         }
                     }
                 }
-                try
-                {
-                    dv.RowFilter = query;
-                }
-                catch (Exception ex)
-                {
-                    // A condition the view cannot evaluate, e.g. LIKE on a number column, is
-                    // shown and its fragment dropped, and the filter is rebuilt from the others.
-                    MessageBox.Show(ex.Message);
-                    s.Tag = null;
-                    UpdateDataTable();
-                    return;
-                }
-                dataGrid.ItemsSource = dv;
+                SetRowFilter(s, query);
             }
             else if ((cbClmns.SelectedIndex != -1 && cbExp.SelectedItem != null) && (cbExp.SelectedItem.ToString() == "IS NULL" || cbExp.SelectedItem.ToString() == "IS NOT NULL") && (txt.Text == ""))
             {
@@ -361,18 +348,7 @@ namespace DatabaseWizard.User_Controls
                         }
                     }
                 }
-                try
-                {
-                    dv.RowFilter = query;
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message);
-                    s.Tag = null;
-                    UpdateDataTable();
-                    return;
-                }
-                dataGrid.ItemsSource = dv;
+                SetRowFilter(s, query);
             }
             else
             {
@@ -381,6 +357,27 @@ namespace DatabaseWizard.User_Controls
                 s.Tag = null;
                 UpdateDataTable();
             }
+        }
+
+        /// <summary>
+        /// Sets the view's filter to query. A condition the view cannot evaluate, e.g. LIKE on a
+        /// number column, is shown, the fragment of row s is dropped, and the filter is rebuilt
+        /// from the other rows.
+        /// </summary>
+        private void SetRowFilter(StackPanel s, string query)
+        {
+            try
+            {
+                dv.RowFilter = query;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                s.Tag = null;
+                UpdateDataTable();
+                return;
+            }
+            dataGrid.ItemsSource = dv;
         }
 
         private void btnDeleteSorting_Click(object sender, RoutedEventArgs e)
